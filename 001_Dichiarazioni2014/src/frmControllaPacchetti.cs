@@ -83,16 +83,7 @@ namespace Dichiarazioni2014
         {
             if ( Directory.Exists( pathDirFileGenerati ) )
             {
-                Process process = new Process();
-                process.EnableRaisingEvents = false;
-                // The explorer path is derived from the system directory. For example,
-                // "C:\Windows\System32" is upper-cased to "C:\WINDOWS\SYSTEM32", then trimmed to
-                // "C:\WINDOWS" and joined to "\explorer.exe". WaitForExit holds this form's thread
-                // until that explorer process ends.
-                process.StartInfo.FileName = (Environment.SystemDirectory.ToUpper().Replace( "\\SYSTEM32", "" ) + "\\explorer.exe");
-                process.StartInfo.Arguments = pathDirFileGenerati;
-                process.Start();
-                process.WaitForExit();
+                Program.ApriConProgrammaPredefinito( pathDirFileGenerati );
             }
             else
             {
@@ -104,12 +95,7 @@ namespace Dichiarazioni2014
         {
             if ( Directory.Exists( pathDirPacchettiEsito ) )
             {
-                Process process = new Process();
-                process.EnableRaisingEvents = false;
-                process.StartInfo.FileName = (Environment.SystemDirectory.ToUpper().Replace( "\\SYSTEM32", "" ) + "\\explorer.exe");
-                process.StartInfo.Arguments = pathDirPacchettiEsito;
-                process.Start();
-                process.WaitForExit();
+                Program.ApriConProgrammaPredefinito( pathDirPacchettiEsito );
             }
             else
             {
@@ -121,12 +107,7 @@ namespace Dichiarazioni2014
         {
             if ( Directory.Exists( pathDirFileNonValidati ) )
             {
-                Process process = new Process();
-                process.EnableRaisingEvents = false;
-                process.StartInfo.FileName = (Environment.SystemDirectory.ToUpper().Replace( "\\SYSTEM32", "" ) + "\\explorer.exe");
-                process.StartInfo.Arguments = pathDirFileNonValidati;
-                process.Start();
-                process.WaitForExit();
+                Program.ApriConProgrammaPredefinito( pathDirFileNonValidati );
             }
             else
             {
@@ -138,12 +119,7 @@ namespace Dichiarazioni2014
         {
             if ( Directory.Exists( pathDirFileValidati ) )
             {
-                Process process = new Process();
-                process.EnableRaisingEvents = false;
-                process.StartInfo.FileName = (Environment.SystemDirectory.ToUpper().Replace( "\\SYSTEM32", "" ) + "\\explorer.exe");
-                process.StartInfo.Arguments = pathDirFileValidati;
-                process.Start();
-                process.WaitForExit();
+                Program.ApriConProgrammaPredefinito( pathDirFileValidati );
             }
             else
             {
@@ -270,6 +246,9 @@ namespace Dichiarazioni2014
             pathDirFileValidati = pathDirPacchettiDaControllareXML + "\\Controllo\\Elab\\";
             pathDirFileNonValidati = pathDirPacchettiDaControllareXML + "\\Controllo\\ElabConErrori\\";
             pathDirFileGenerati = pathDirPacchettiDaControllareXML + "\\Controllo\\Trasm\\";
+
+            // The folders must exist before the list is read from the source folder.
+            createSubFolders();
 
             // The list must be bound before setDataGrid, which looks up the bound columns by
             // property name.
@@ -411,12 +390,7 @@ namespace Dichiarazioni2014
                     // Rows not yet checked ignore the click.
                     if ( dgvElencoPacchetti.Rows[e.RowIndex].Cells[COL_FILEESITO].Value != null && dgvElencoPacchetti.Rows[e.RowIndex].Cells[COL_FILEESITO].Value.ToString() != string.Empty )
                     {
-                        Process process = new Process();
-                        process.EnableRaisingEvents = false;
-                        process.StartInfo.FileName = (Environment.SystemDirectory.ToUpper().Replace( "\\SYSTEM32", "" ) + "\\explorer.exe");
-                        process.StartInfo.Arguments = dgvElencoPacchetti.Rows[e.RowIndex].Cells[COL_FILEESITO].Value.ToString();
-                        process.Start();
-                        process.WaitForExit();
+                        Program.ApriConProgrammaPredefinito( dgvElencoPacchetti.Rows[e.RowIndex].Cells[COL_FILEESITO].Value.ToString() );
                     }
                 }
             }
@@ -483,11 +457,10 @@ namespace Dichiarazioni2014
                             numeroPacchettiNonValidi++;
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].ToolTipText = "Errori bloccanti";
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_erroribloccanti, 20, 20 );
-                            // The report path is built from the package name in upper case with
-                            // "XML" replaced by "TXT", under the Esito folder. For example,
-                            // "pacco01.xml" becomes "<source>\Controllo\Esito\PACCO01.TXT". Every
-                            // occurrence of "XML" in the name is replaced, not only the extension.
-                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString().ToUpper().Replace( "XML", "TXT" );
+                            // The report path is the package name with the extension ".txt", under
+                            // the Esito folder, as the validator writes it. For example,
+                            // "pacco01.xml" becomes "<source>\Controllo\Esito\pacco01.txt".
+                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + Path.GetFileNameWithoutExtension( dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString() ) + ".txt";
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_fileesito, 20, 20 );
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].ToolTipText = "Apri il file di esito";
                             break;
@@ -495,7 +468,7 @@ namespace Dichiarazioni2014
                             numeroPacchettiNonValidi++;
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].ToolTipText = "Errori non bloccanti";
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_errorinonbloccanti, 20, 20 );
-                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString().ToUpper().Replace( "XML", "TXT" );
+                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + Path.GetFileNameWithoutExtension( dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString() ) + ".txt";
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_fileesito, 20, 20 );
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].ToolTipText = "Apri il file di esito";
                             break;
@@ -503,7 +476,7 @@ namespace Dichiarazioni2014
                             numeroPacchettiNonValidi++;
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].ToolTipText = "Errori bloccanti e Warning";
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_erroribloccanti, 20, 20 );
-                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString().ToUpper().Replace( "XML", "TXT" );
+                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + Path.GetFileNameWithoutExtension( dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString() ) + ".txt";
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_fileesito, 20, 20 );
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].ToolTipText = "Apri il file di esito";
                             break;
@@ -511,7 +484,7 @@ namespace Dichiarazioni2014
                             numeroPacchettiValidi++;
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].ToolTipText = "Valido";
                             dgvElencoPacchetti.Rows[i].Cells[COL_ESITO_IMG].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_valido, 20, 20 );
-                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString().ToUpper().Replace( "XML", "TXT" );
+                            dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO].Value = pathDirPacchettiEsito + Path.GetFileNameWithoutExtension( dgvElencoPacchetti.Rows[i].Cells[COL_NOMEPACCHETTO].Value.ToString() ) + ".txt";
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].Value = new Bitmap( Dichiarazioni2014.Properties.Resources.controllopacchetti_fileesito, 20, 20 );
                             dgvElencoPacchetti.Rows[i].Cells[COL_FILEESITO_LINK].ToolTipText = "Apri il file di esito";
                             break;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Dichiarazioni2014.BusinesLogicLayer;
 using Dichiarazioni2014.DataAccessLayer;
 
-namespace Dichiarazioni2014 {
+namespace Dichiarazioni2014.Front_End {
     public class ucDatiAnagrafici : UserControl {
         private const string KeyCodeCancella = "\b";
         private const int CODICEFISCALE = 0;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Dichiarazioni2014.Front_End;
-namespace Dichiarazioni2014
+namespace Dichiarazioni2014.Front_End
 {
     partial class ucDatiCorso
     {

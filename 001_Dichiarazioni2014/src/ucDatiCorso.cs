@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Dichiarazioni2014.Front_End;
 
-namespace Dichiarazioni2014
+namespace Dichiarazioni2014.Front_End
 {
     public partial class ucDatiCorso : UserControl
     {

@@ -1,4 +1,4 @@
-namespace Dichiarazioni2014
+namespace Dichiarazioni2014.Front_End
 {
     partial class ucDatiDecreto
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace Dichiarazioni2014
+namespace Dichiarazioni2014.Front_End
 {
     public partial class ucDatiDecreto : UserControl
     {

@@ -296,7 +296,7 @@ namespace ValidazioneDichiarazioneResponsabilita
         /// <param name="errore">Elenco degli errori da aggiungere</param>
         /// <param name="separator">Carattere separatore usato negli errori</param>
         /// <param name="indiceErrore">Indice di riferimento all'errore da considerare</param>
-        public static void AggiungiErrore(string chiaveDichiarazione, string errore, char separator, int indiceErrore)
+        public static void AggiungiErrore(string chiaveDichiarazione, string errore, char separator = SEPARATORE_ERRORI, int indiceErrore = INDICE_ERRORE)
         {
             string errNormalizzato = errore.Split(separator)[indiceErrore].Trim();
             try

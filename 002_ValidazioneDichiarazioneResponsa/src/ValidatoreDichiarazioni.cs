@@ -227,6 +227,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                     }
                     else if (statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti)
                     {
+                        String intestazione = esito; esito = "";
                         foreach (String strKey in Utility.ListaNotificheValidazione.Keys)
                         {
                             esito += strKey;
@@ -241,7 +242,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         // Warnings are collected into esito first and then placed after the
                         // success text, so the report reads: header, success lines, warning list.
                         generaPacchetto(dir);
-                        esito = esito + "00 | Esito Corretto" + "\r\n" +
+                        esito = intestazione + "00 | Esito Corretto" + "\r\n" +
                                 "Nessun Errore Bloccante" + "\r\n\r\n" +
                                 "Il file è stato salvato correttamente nel percorso: " + Path.GetFullPath(pacchettoFullName) +
                                 "\r\n\r\nDi seguito vengono riportati i Warning riscontrati:\r\n\r\n" + esito;
@@ -295,12 +296,14 @@ namespace ValidazioneDichiarazioneResponsabilita
                     sw.Close();
                     // The '£' and 0 arguments are the same in every AggiungiErrore call here.
                     Utility.AggiungiErrore("XML-File", "X30 | " + erroreChiave, '£', 0);
+                    statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
                 }
                 catch (System.IO.IOException ex)
                 {
                     StreamWriter sw = new StreamWriter(responseFileName);
                     sw.Write(ex.Message);
                     sw.Close();
+                    statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
                 }
                 catch (Exception ex)
                 {
@@ -322,6 +325,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         sw.Write("\r\n");
                     }
                     sw.Close();
+                    statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
                 }
                 finally {
                     // Closing again is harmless when the reader was already closed in the try
@@ -433,6 +437,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                 }
                 else if (statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti)
                 {
+                    String intestazione = esito; esito = "";
                     foreach (String strKey in Utility.ListaNotificheValidazione.Keys)
                     {
                         esito = esito + strKey;
@@ -444,7 +449,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         esito += "\r\n";
                     }
                     generaPacchetto(fullFileName);
-                    esito = esito + "00 | Esito Corretto" + "\r\n" +
+                    esito = intestazione + "00 | Esito Corretto" + "\r\n" +
                             "Nessun Errore Bloccante"+ "\r\n\r\n" +
                             "Il file è stato salvato correttamente nel percorso: " + Path.GetFullPath(pacchettoFullName) +
                             "\r\n\r\nDi seguito vengono riportati i Warning riscontrati:\r\n\r\n" + esito;
@@ -492,12 +497,14 @@ namespace ValidazioneDichiarazioneResponsabilita
                 sw.Write(erroreChiave + "\r\n" + ex.Message);
                 sw.Close();
                 Utility.AggiungiErrore("XML-File", "X30 | " + erroreChiave, '£', 0);
+                statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
             }
             catch (System.IO.IOException ex)
             {
                 StreamWriter sw = new StreamWriter(responseFileName);
                 sw.Write(ex.Message);
                 sw.Close();
+                statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
             }
             catch (Exception ex)
             {
@@ -516,6 +523,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                     sw.Write("\r\n");
                 }
                 sw.Close();
+                statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
             }
             finally
             {
@@ -635,9 +643,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                 }
                 statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
                 String strTipoErrore = SchemaDichiarazioniInfo.GetAppInfoErrore(reader);
-                // This tests appInfoErrore but uses strTipoErrore, which comes from a separate
-                // lookup on the current node.
-                if (!String.IsNullOrEmpty(appInfoErrore))
+                if (!String.IsNullOrEmpty(strTipoErrore))
                 {
                     Utility.AggiungiErrore(chiaveDichiarazione, strTipoErrore.ToString().Trim() + " - " + args.Message, '£', 0);
                     Utility.AggiungiErrore(string.Empty, "\r\n", '£', 0);

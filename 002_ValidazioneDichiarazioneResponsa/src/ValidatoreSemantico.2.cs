@@ -166,6 +166,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                 // Fax is read directly under Contatti, while Email, PEC, Telefono and Cellulare
                 // are read under Contatti/Contatto.
                 Utility.VerificaContatti("Fornitore", "M90  | Dati dei Contatti del Fornitore mancanti od incompleti. E' obbligatorio indicare almeno un indirizzo email tra Email e Pec, ed almeno un contatto telefonico tra Cellulare, Fax e Telefono.", xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Contatto").Element("Email"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Contatto").Element("PEC"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Contatto").Element("Telefono"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Contatto").Element("Cellulare"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Fax"), true, true, true, ref statoValidazione);
+                flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
             }
 
             // Zero-based index of the declaration being processed. It is appended to the message
@@ -429,6 +430,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         else
                             luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
                         Utility.VerificaRecapito(datoTxt, "A33  | Dati di Residenza del Dichiarante in Anagrafica mancanti od incompleti", dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito"), dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("Indirizzo"), luogoRiferimento1, dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("Provincia"), dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CAP"), false, ref statoValidazione);
+                        flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                     }
 
                     #endregion ResidenzaDichiarante
@@ -520,7 +522,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                             else
                                 if (dichiarazione.Element("Anagrafica").Element("DatiAnagrafici_RL") == null && dichiarazione.Element("Anagrafica").Element("FlagCertMedico").Value == "0")
                             {
-                                if (dichiarazione.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Count() == 0)
+                                if (dichiarazione.Element("Modello").Element(TipoModello == "1" ? "ICRIC" : "ICLAV").Elements(TipoModello == "1" ? "Anno_ICRIC" : "Anno_ICLAV").Count() == 0)
                                 {
                                     Utility.AggiungiErrore(datoTxt, "A52  | Compilazione del modello non valida in base ai valori di certificato medico e rappresentante legale inseriti - 2", '\xA3', 0);
                                     statoValidazione = Utility.StatoValidazione.ErroriBloccanti;
@@ -819,7 +821,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         var AltroCheck3ICLAV = from o in (from d in dichiarazione.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Elements("AttLavorativa")
                                                           where d.Elements("Periodi_ICLAV").Count<XElement>() > 1
                                                           select d)
-                                               where o.Element("AttLavorativa").Element("FlagAttLav").Value == "0"
+                                               where o.Element("FlagAttLav").Value == "0"
                                                select o;
                         // Any exception raised while evaluating the query below is swallowed, so
                         // this check can never abort the declaration.
@@ -1971,6 +1973,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     else
                                         luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
                                     Utility.VerificaRecapito(datoTxt, "M84  | Dati di Residenza del rappresentante legale nella frequenza didattica mancanti od incompleti", rappresentanteLegale.Element("Residenza_RL").Element("CodRecapito"), rappresentanteLegale.Element("Residenza_RL").Element("Indirizzo"), luogoRiferimento1, rappresentanteLegale.Element("Residenza_RL").Element("Provincia"), rappresentanteLegale.Element("Residenza_RL").Element("CAP"), false, ref statoValidazione);
+                                    flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                 }
 
                                 // The appointment decree is optional. When present, all five
@@ -2061,6 +2064,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     if (FrequenzeDidattiche.Elements("Corso").Count() > 0)
                                     {
                                         Utility.VerificaCorsi(datoTxt, FrequenzeDidattiche.Elements("Corso"), ref statoValidazione);
+                                        flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                     }
                                 }
                             }
@@ -2073,6 +2077,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                         if (FrequenzeDidattiche.Elements("Corso").Count() > 0)
                                         {
                                             Utility.VerificaCorsi(datoTxt, FrequenzeDidattiche.Elements("Corso"), ref statoValidazione);
+                                            flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                         }
                                     }
                                 }
@@ -2145,6 +2150,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                         else
                                                         {
                                                             Utility.VerificaCorsi(datoTxt, FrequenzeDidattiche.Elements("Corso"), ref statoValidazione);
+                                                            flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                                         }
                                                     }
                                                 }
@@ -2251,6 +2257,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                 // of contact (true, false, false), unlike the
                                                                 // supplier check.
                                                                 Utility.VerificaContatti(datoTxt, "M89  | Dati dei Contatti della Struttura della Classe nella frequenza didattica mancanti od incompleti. E' obbligatorio indicare almeno uno tra Email, Pec, Fax e Telefono.", strutture.Element("Contatti").Element("Contatto").Element("Email"), strutture.Element("Contatti").Element("Contatto").Element("PEC"), strutture.Element("Contatti").Element("Contatto").Element("Telefono"), strutture.Element("Contatti").Element("Contatto").Element("Cellulare"), strutture.Element("Contatti").Element("Fax"), true, false, false, ref statoValidazione);
+                                                                flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti; flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
                                                             }
                                                         }
 
@@ -2269,6 +2276,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                 luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
 
                                                             Utility.VerificaRecapito(datoTxt, "M93  | Dati di Recapito della Struttura della Classe nella frequenza didattica mancanti od incompleti", strutture.Element("Sede").Element("CodRecapito"), strutture.Element("Sede").Element("Indirizzo"), luogoRiferimento1, strutture.Element("Sede").Element("Provincia"), strutture.Element("Sede").Element("CAP"), true, ref statoValidazione);
+                                                            flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                                         }
                                                     }
                                                 }
@@ -2428,6 +2436,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     else
                                                     {
                                                         Utility.VerificaContatti(datoTxt, "M96  | Dati dei Contatti della Struttura del Corso nella frequenza didattica mancanti od incompleti. E' obbligatorio indicare almeno uno tra Email, Pec, Fax e Telefono.", struttura.Element("Contatti").Element("Contatto").Element("Email"), struttura.Element("Contatti").Element("Contatto").Element("PEC"), struttura.Element("Contatti").Element("Contatto").Element("Telefono"), struttura.Element("Contatti").Element("Contatto").Element("Cellulare"), struttura.Element("Contatti").Element("Fax"), true, false, false, ref statoValidazione);
+                                                        flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti; flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
                                                     }
                                                 }
 
@@ -2446,6 +2455,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                         luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
 
                                                     Utility.VerificaRecapito(datoTxt, "M93  | Dati di Recapito della Struttura della Classe nella frequenza didattica mancanti od incompleti", struttura.Element("Sede").Element("CodRecapito"), struttura.Element("Sede").Element("Indirizzo"), luogoRiferimento1, struttura.Element("Sede").Element("Provincia"), struttura.Element("Sede").Element("CAP"), true, ref statoValidazione);
+                                                    flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                                 }
                                             }
                                         }

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.Globalization;
-using ValidazioneDichiarazioneResponsabilita.Utility;
+using static ValidazioneDichiarazioneResponsabilita.Utility;
 
 namespace ValidazioneDichiarazioneResponsabilita
 {
@@ -9,6 +9,7 @@ namespace ValidazioneDichiarazioneResponsabilita
     {
 		private sealed partial class PeriodReader
 		{
+			private const string dateFormat = "yyyyMMdd";
 			/// <summary>
 			/// Each reader parses its start and end elements with the configured dateFormat under
 			/// the invariant culture, so a missing required element throws NullReferenceException

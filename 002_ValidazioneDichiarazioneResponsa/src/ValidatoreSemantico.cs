@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System.IO;
 using System.Reflection;
 using System.Xml;
-using Utility;
 
 namespace ValidazioneDichiarazioneResponsabilita
 {

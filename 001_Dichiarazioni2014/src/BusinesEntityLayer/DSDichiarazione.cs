@@ -1,4 +1,3 @@
-using Dichiarazioni2014.DataLayer;
 using System.Windows.Forms;
 using System.Data;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SqlCeProvider;
 using System.Security;
 using System.Security.Cryptography;
 using System.Transactions;
-using Funzioni;
-using DichiarazioniGenerale;
 
 namespace Dichiarazioni2014.BusinesEntityLayer
 {

@@ -590,6 +590,7 @@ namespace Dichiarazioni2014
 
                 // These calls must come before the first form is created, so they stay right
                 // before Application.Run.
+                System.Threading.Thread.CurrentThread.CurrentCulture = Culture;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new Main());
@@ -600,7 +601,7 @@ namespace Dichiarazioni2014
 
 
         /// <summary>
-        /// Returns the upper-cased executable folder cut off at the first "BIN", keeping the
+        /// Returns the executable folder cut off at the first "BIN" (in any case), keeping the
         /// trailing separator. Example: C:\APP\BIN\DEBUG gives C:\APP\. If the path has no "BIN",
         /// Substring throws, a message box is shown and an empty string is returned. Every path
         /// built from it then becomes relative.
@@ -609,10 +610,10 @@ namespace Dichiarazioni2014
         {
             try
             {
-                // Upper-casing makes the "BIN" search case-insensitive, and every derived path
-                // comes out upper-case too.
-                string app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location).ToUpper();
-                int n1 = app_path.IndexOf(@"BIN", 0);
+                // Upper-casing only the searched copy makes the "BIN" search case-insensitive and
+                // keeps the path as it is.
+                string app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                int n1 = app_path.ToUpper().IndexOf(@"BIN", 0);
                 app_path = app_path.Substring(0, n1);
                 return app_path;
             }
@@ -621,6 +622,19 @@ namespace Dichiarazioni2014
                 MessageBox.Show(ex.Message);
                 return "";
             }
+        }
+
+        /// <summary>
+        /// Opens a file or a folder with the desktop's default program: on Linux through xdg-open
+        /// (with the backslashes of the program's paths turned into separators), elsewhere through
+        /// the shell association.
+        /// </summary>
+        public static void ApriConProgrammaPredefinito(string percorso)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + percorso.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+            else
+                System.Diagnostics.Process.Start(percorso);
         }
 
         /// <summary>

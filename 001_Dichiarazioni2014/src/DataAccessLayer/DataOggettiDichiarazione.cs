@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Dichiarazioni2014.BusinesLogicLayer;
 using Dichiarazioni2014.BusinesEntityLayer;
-using Dichiarazioni2014.ServiceLayer;
 namespace Dichiarazioni2014.DataAccessLayer
 {
     public class TabAnagrafica : DataCE

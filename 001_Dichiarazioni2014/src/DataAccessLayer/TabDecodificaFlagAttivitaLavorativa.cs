@@ -1,13 +1,10 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SqlCeProvider;
 using System.Security;
 using System.Security.Cryptography;
 using System.Transactions;
 using System.Data;
-using Funzioni;
-using DichiarazioniGenerale;
 
 namespace Dichiarazioni2014.DataAccessLayer
 {

@@ -11,9 +11,6 @@ using Dichiarazioni2014.BusinesLogicLayer;
 using Dichiarazioni2014.Front_End;
 using System.IO;
 
-using Dichiarazioni2014.Front_End.ICLAV2014;
-using Dichiarazioni2014.Front_End.ICRIC2014;
-using Dichiarazioni2014.Front_End.ACCASPS2014;
 using System.Collections;
 
 
@@ -1763,6 +1760,47 @@ namespace Dichiarazioni2014.DataAccessLayer
             strSql += " AND PACCHETTO IS NOT NULL";
 
             return GetDati("tabDichiarazione", strSql);
+        }
+
+        /// <summary>
+        /// Takes one declaration out of its package: the same UPDATE as frmSbloccaPacchetti, for
+        /// the single row with this progressive.
+        /// </summary>
+        public Esito SbloccaDichiarazione(Stringone stringone, long progressivo)
+        {
+            Esito esito = new Esito();
+            using (SqlCeConnection conn = new SqlCeConnection(ConnectionString))
+            {
+                using (SqlCeCommand cmd = new SqlCeCommand())
+                {
+                    cmd.Connection = conn;
+                    cmd.CommandText = "UPDATE DICHIARAZIONE SET PACCHETTO = NULL, DATAPACCHETTO = NULL " +
+                                      "WHERE CODICEFISCALE = @codiceFiscale" +
+                                      " AND ANNO = @anno" +
+                                      " AND FLAGMODELLO = @flagModello" +
+                                      " AND FLAGASSEGNO = @flagAssegno" +
+                                      " AND CONTROCODICE = @controcodice" +
+                                      " AND PROGRESSIVO = @progressivo";
+                    cmd.Parameters.AddWithValue("@codiceFiscale", stringone.CodiceFiscale);
+                    cmd.Parameters.AddWithValue("@anno", stringone.AnnoEmissione);
+                    cmd.Parameters.AddWithValue("@flagModello", stringone.FlagModello);
+                    cmd.Parameters.AddWithValue("@flagAssegno", stringone.AssegnoSociale);
+                    cmd.Parameters.AddWithValue("@controcodice", stringone.Controcodice);
+                    cmd.Parameters.AddWithValue("@progressivo", progressivo);
+                    try
+                    {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch (SqlCeException ex)
+                    {
+                        esito.Codice = -1;
+                        esito.Descrizione = ex.Message;
+                        ScriviLogErrore(stringone, ex);
+                    }
+                }
+            }
+            return esito;
         }
 
         private string GetSqlDeleteICLAV(Stringone stringone, long progressivo)

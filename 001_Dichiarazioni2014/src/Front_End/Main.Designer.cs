@@ -225,7 +225,7 @@ namespace Dichiarazioni2014.Front_End
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { global::Dichiarazioni2014.Properties.Resources.Archive_icon, global::Dichiarazioni2014.Properties.Resources.Check_icon, global::Dichiarazioni2014.Properties.Resources.Folder_icon1, global::Dichiarazioni2014.Properties.Resources.Information_icon, global::Dichiarazioni2014.Properties.Resources.Log_Out_icon, global::Dichiarazioni2014.Properties.Resources.Remove_icon, global::Dichiarazioni2014.Properties.Resources.Settings_icon, global::Dichiarazioni2014.Properties.Resources.User_icon, global::Dichiarazioni2014.Properties.Resources.archive_icon_ });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "Archive-icon.png");
             this.imageList.Images.SetKeyName(1, "Check-icon.png");

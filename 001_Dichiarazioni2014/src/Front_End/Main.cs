@@ -56,10 +56,11 @@ namespace Dichiarazioni2014.Front_End
             }
             catch (Exception ex)
             {
-                // Close() does not end this method, so the dialog below still runs after a failed
-                // update.
+                // Close() does not end this method: return, so the dialog below does not run after
+                // a failed update.
                 MessageBox.Show(this, "Si sono verificati problemi durante la procedura di aggiornamento della base dati locale Dichiarazioni2014.sdf.\n" + ex.Message + "\nImpossibile aprire l'applicazione.", "ATTENZIONE!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
+                return;
             }
 
             // This modal dialog opens on every start, after the database step.

@@ -44,6 +44,7 @@ namespace Dichiarazioni2014.Front_End
                 Dichiarazioni2014.Properties.Settings.Default.IsDefaultDb = false;
                 // Without Save the new path would last only for this run.
                 Dichiarazioni2014.Properties.Settings.Default.Save();
+                Program.ReloadConfiguration();
                 this.Close();
             }
             else

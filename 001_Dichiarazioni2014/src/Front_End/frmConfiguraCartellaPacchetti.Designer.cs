@@ -37,7 +37,7 @@ namespace Dichiarazioni2014.Front_End
             this.btnOpenPathAllegati = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.txtPathAllegati = new System.Windows.Forms.TextBox();
-            this.ucIntestazioneForm1 = new Dichiarazioni2014.ucIntestazioneForm();
+            this.ucIntestazioneForm1 = new Dichiarazioni2014.Front_End.ucIntestazioneForm();
             this.btnOpenPathImportati = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.txtPacchettiImportati = new System.Windows.Forms.TextBox();
@@ -257,7 +257,7 @@ namespace Dichiarazioni2014.Front_End
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { global::Dichiarazioni2014.Properties.Resources.Check_icon });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "Check-icon.png");
             // 

@@ -18,7 +18,7 @@ namespace Dichiarazioni2014.Front_End
         private void btnConferma_Click(object sender, EventArgs e)
         {
             // Salvataggio delle modifiche nella classe Settings del file di configurazione
-            if (txtPacchettiCreati.Text != Properties.Settings.Default.PathPacchettiCreati)
+            if (txtPacchettiCreati.Text != Program.PercorsoPacchettiCreati)
             {
                 Properties.Settings.Default.PathPacchettiCreati = txtPacchettiCreati.Text.Trim();
                 // The default flag is only ever cleared here, never set back to true, even if the
@@ -26,13 +26,13 @@ namespace Dichiarazioni2014.Front_End
                 Dichiarazioni2014.Properties.Settings.Default.IsDefaultPacchettiCreati = false;
             }
 
-            if (txtPacchettiSbloccati.Text != Properties.Settings.Default.PathPacchettiSbloccati)
+            if (txtPacchettiSbloccati.Text != Program.PercorsoPacchettiSbloccati)
             {
                 Properties.Settings.Default.PathPacchettiSbloccati = txtPacchettiSbloccati.Text.Trim();
                 Dichiarazioni2014.Properties.Settings.Default.IsDefaultPacchettiSbloccati = false;
             }
 
-            if (txtPacchettiImportati.Text != Properties.Settings.Default.PathPacchettiImportati)
+            if (txtPacchettiImportati.Text != Program.PercorsoPacchettiImportati)
             {
                 Properties.Settings.Default.PathPacchettiImportati = txtPacchettiImportati.Text.Trim();
                 Dichiarazioni2014.Properties.Settings.Default.IsDefaultPacchettiImportati = false;
@@ -40,7 +40,7 @@ namespace Dichiarazioni2014.Front_End
 
             // The Allegati controls are hidden, so this path can't be browsed and keeps the value
             // Load put in it.
-            if (txtPathAllegati.Text != Properties.Settings.Default.PathAllegati)
+            if (txtPathAllegati.Text != Program.PathAllegati)
             {
                 Properties.Settings.Default.PathAllegati = txtPathAllegati.Text.Trim();
                 Dichiarazioni2014.Properties.Settings.Default.IsDefaultPathAllegati = false;

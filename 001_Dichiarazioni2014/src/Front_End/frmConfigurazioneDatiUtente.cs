@@ -255,7 +255,7 @@ namespace Dichiarazioni2014.Front_End
             // SE L'UTENTE INSERITO E' UN ALTRO TIPO DI FORNITORE
             else if (cmbTipoUtente.SelectedIndex > 0)
             {
-                if (txtCodUtentePerif.Text.Length != 1 && (Convert.ToInt32(txtCodUtentePerif.Text) < 1 && Convert.ToInt32(txtCodUtentePerif.Text) > 8))
+                if (txtCodUtentePerif.Text.Length != 1 && (Convert.ToInt32(txtCodUtentePerif.Text) < 1 || Convert.ToInt32(txtCodUtentePerif.Text) > 8))
                 {
                     esito.Codice = -1;
                     esito.Descrizione = "Il valore del codice ufficio periferico non è corretto.";
@@ -271,7 +271,7 @@ namespace Dichiarazioni2014.Front_End
                     return esito;
                 }
 
-                if (txtCodUtentePerif.Text.Length != 1 && (Convert.ToInt32(txtCodUtentePerif.Text) < 1 && Convert.ToInt32(txtCodUtentePerif.Text) > 8))
+                if (txtCodUtentePerif.Text.Length != 1 && (Convert.ToInt32(txtCodUtentePerif.Text) < 1 || Convert.ToInt32(txtCodUtentePerif.Text) > 8))
                 {
                     esito.Codice = -1;
                     esito.Descrizione = "Il valore del codice ufficio periferico non è corretto.";

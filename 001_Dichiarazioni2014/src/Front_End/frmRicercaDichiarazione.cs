@@ -326,7 +326,7 @@ namespace Dichiarazioni2014.Front_End
                     break;
             }
             selectCmd = selectCmd + " ORDER BY CodiceFiscale, Anno, FlagModello, FlagAssegno, TipoPensione, FlagIndennita, Controcodice";
-            RicercaModello modello = new RicercaModello();
+            DataAccessLayer.RicercaModello modello = new DataAccessLayer.RicercaModello();
             this.dgvRicercaDichiarazioni.DataSource = modello.RicercaModelli(selectCmd);
             this.btnMostraDichiarazione.Enabled = this.dgvRicercaDichiarazioni.RowCount > 0;
         }

@@ -1,7 +1,6 @@
 using Dichiarazioni2014.BusinesLogicLayer;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.DataAccessLayer;
-using Dichiarazioni2014.Utilita;
 
 using System.Windows.Forms;
 

@@ -832,6 +832,7 @@ namespace Dichiarazioni2014.Front_End
         public enum TIPO_ACC
         {
             PENSIONESOCIALE = 0,
+            ASSEGNOPENSIONE = PENSIONESOCIALE,
             ASSEGNOSOCIALE = 1
         }
 

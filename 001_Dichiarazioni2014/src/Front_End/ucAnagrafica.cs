@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dichiarazioni2014.BusinesEntityLayer;
-using Dichiarazioni2014.FrontEnd;
 
 namespace Dichiarazioni2014.Front_End
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Dichiarazioni2014.Utility;
 using System.Data.SqlServerCe;
 using Dichiarazioni2014;
-using Dichiarazioni2014.Database;
 
 namespace Dichiarazioni2014.Front_End
 {

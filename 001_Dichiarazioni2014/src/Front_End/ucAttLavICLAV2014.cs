@@ -1,7 +1,6 @@
 namespace Dichiarazioni2014.Front_End
 {
     using Dichiarazioni2014.DataAccessLayer;
-    using Dichiarazioni2014.Etc;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -109,7 +108,7 @@ namespace Dichiarazioni2014.Front_End
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { global::Dichiarazioni2014.Properties.Resources.Alarm_Tick_icon, global::Dichiarazioni2014.Properties.Resources.Alarm_Error_icon });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "Alarm-Tick-icon.png");
             this.imageList.Images.SetKeyName(1, "Alarm-Error-icon.png");

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.ComponentModel;
 using Dichiarazioni2014.BusinesEntityLayer;
-using Dichiarazioni2014.BusinessLogicLayer;
-using Dichiarazioni2014.DataLayer;
 using System.Drawing;
 
 namespace Dichiarazioni2014.Front_End

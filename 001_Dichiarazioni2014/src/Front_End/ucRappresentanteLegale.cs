@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Dichiarazioni2014.Classi.DataTransferObject;
 using Dichiarazioni2014.Front_End;
 
 namespace Dichiarazioni2014.Front_End {

@@ -1,7 +1,6 @@
 using System;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End;
-using Dichiarazioni2014.Utility;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 

@@ -6,8 +6,6 @@ using Dichiarazioni2014.Front_End;
 
 using Dichiarazioni2014;
 using Dichiarazioni2014.Properties;
-using Dichiarazioni2014.Stampe;
-using Dichiarazioni2014.Utility;
 
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
@@ -488,11 +486,8 @@ namespace Dichiarazioni2014.Report
                 flStream.Write(ms.GetBuffer(), 0, ms.GetBuffer().Length);
                 flStream.Close();
 
-                // Starting a process on a file path opens it in the PDF viewer registered with the
-                // shell.
-                System.Diagnostics.Process OpenFilePdf = new System.Diagnostics.Process();
-                OpenFilePdf.StartInfo.FileName = Program.PercorsoTempPdf + strTempFileName;
-                OpenFilePdf.Start();
+                // The PDF opens in the viewer registered with the desktop.
+                Program.ApriConProgrammaPredefinito(Program.PercorsoTempPdf + strTempFileName);
 
                 // The memory stream is released only after its content has been copied to the
                 // file.

@@ -276,11 +276,8 @@ namespace Dichiarazioni2014.Report
                 fsPdf.Write(bufferPdf, 0, bufferPdf.Length);
                 fsPdf.Close();
 
-                // Starting a Process with a .pdf path relies on the shell association, so the PDF
-                // opens in whatever viewer Windows has registered for that extension.
-                Process p = new Process();
-                p.StartInfo.FileName = Program.PercorsoTempPdf + sFile;
-                p.Start();
+                // The PDF opens in whatever viewer the desktop has registered for that extension.
+                Program.ApriConProgrammaPredefinito(Program.PercorsoTempPdf + sFile);
 
                 _msPdf.Close();
             }

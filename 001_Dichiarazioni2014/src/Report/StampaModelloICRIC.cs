@@ -279,11 +279,8 @@ namespace Dichiarazioni2014.Report
                 file.Write(ms.GetBuffer(), 0, ms.GetBuffer().Length);
                 file.Close();
 
-                // Starting a process on the PDF path opens it with whatever program the shell
-                // associates with .pdf files.
-                Process p = new Process();
-                p.StartInfo.FileName = Program.PercorsoTempPdf + fileName;
-                p.Start();
+                // The PDF opens with whatever program the desktop associates with .pdf files.
+                Program.ApriConProgrammaPredefinito(Program.PercorsoTempPdf + fileName);
 
 
                 ms.Close();

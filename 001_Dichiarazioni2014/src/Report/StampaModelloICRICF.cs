@@ -4,11 +4,9 @@ using System.Linq;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
-using DataLayer;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End;
 using Dichiarazioni2014.BusinesLogicLayer;
-using Dichiarazioni2014.DataLayer;
 using Dichiarazioni2014.Properties;
 
 namespace Dichiarazioni2014.Report
@@ -245,12 +243,8 @@ namespace Dichiarazioni2014.Report
                 outStreams.Write(contenutoPdf, 0, contenutoPdf.Length);
                 outStreams.Close();
 
-                System.Diagnostics.Process apriPfd = new System.Diagnostics.Process();
-                // Starting a process on a .pdf path opens it through the shell's default
-                // association for that extension.
-                apriPfd.StartInfo.FileName = Program.PercorsoTempPdf + NomefilePdf;
-                
-                apriPfd.Start();
+                // The PDF opens through the desktop's default association for that extension.
+                Program.ApriConProgrammaPredefinito(Program.PercorsoTempPdf + NomefilePdf);
 
                 mstream.Close();
             }
