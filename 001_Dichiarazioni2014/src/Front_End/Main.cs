@@ -4,7 +4,6 @@ using Dichiarazioni2014.Front_End.Acquisizione;
 using Dichiarazioni2014.DataAccessLayer;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End.AcquisizioneEImportazione;
-using Dichiarazioni2014.Front_End.BaseDati;
 using System.Net;
 using System.IO;
 using System.Reflection;

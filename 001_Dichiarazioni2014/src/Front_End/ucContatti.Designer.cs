@@ -164,14 +164,12 @@ namespace Dichiarazioni2014.Front_End
             // 
             // lblNote
             // 
-            this.lblNote.AutoSize = true;
             this.lblNote.Dock = System.Windows.Forms.DockStyle.Top;
             this.lblNote.ForeColor = System.Drawing.Color.DarkSlateGray;
             this.lblNote.Location = new System.Drawing.Point(0, 70);
-            this.lblNote.MaximumSize = new System.Drawing.Size(760, 0);
             this.lblNote.Name = "lblNote";
-            this.lblNote.Padding = new System.Windows.Forms.Padding(3, 3, 0, 3);
-            this.lblNote.Size = new System.Drawing.Size(3, 19);
+            this.lblNote.Padding = new System.Windows.Forms.Padding(3, 3, 0, 0);
+            this.lblNote.Size = new System.Drawing.Size(1008, 36);
             this.lblNote.TabIndex = 2;
             this.lblNote.Visible = false;
             // 
