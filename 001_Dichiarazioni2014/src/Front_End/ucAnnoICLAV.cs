@@ -142,7 +142,7 @@ namespace Dichiarazioni2014.Front_End
         /// Selecting "no activity" unticks all three work types, which also disables their lists
         /// through their own handlers.
         /// </summary>
-        private void rdbNessunaAttivitaLavorativa_CheckedChanged(object sender, EventArgs e)
+        protected virtual void rdbNessunaAttivitaLavorativa_CheckedChanged(object sender, EventArgs e)
         {
             // Skip when the change came from a checkbox handler; otherwise unchecking the radio
             // would untick the boxes just selected.

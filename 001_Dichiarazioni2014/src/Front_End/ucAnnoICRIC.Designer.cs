@@ -127,7 +127,7 @@ namespace Dichiarazioni2014.Front_End
             this.ucElencoPeriodiRicovero.Enabled = false;
             this.ucElencoPeriodiRicovero.Location = new System.Drawing.Point(40, 44);
             this.ucElencoPeriodiRicovero.Name = "ucElencoPeriodiRicovero";
-            this.ucElencoPeriodiRicovero.Size = new System.Drawing.Size(480, 134);
+            this.ucElencoPeriodiRicovero.Size = new System.Drawing.Size(520, 134);
             this.ucElencoPeriodiRicovero.TabIndex = 1;
             // 
             // chkStatoRicoverato
