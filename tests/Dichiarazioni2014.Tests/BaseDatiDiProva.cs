@@ -4,11 +4,15 @@ using System.Data.SqlServerCe;
 using System.IO;
 using Xunit;
 
+// The program and the validator keep their state in static fields (settings, paths, logs).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Dichiarazioni2014.Tests
 {
     /// <summary>
     /// A fresh database made from 001_Dichiarazioni2014/Database/Dichiarazioni2014.sql in a temporary
-    /// folder; Settings.Default.PathDB points to it while it lives. Tests that use it belong to the
+    /// folder; Settings.Default.PathDB and Program.PercorsoDB point to it while it lives, and the
+    /// program's other folders (PDF, Icone with the logos, LogErrori, packages) are made under it. Tests that use it belong to the
     /// collection <see cref="Collezione"/>, so they do not change PathDB under each other.
     /// </summary>
     internal sealed class BaseDatiDiProva : IDisposable
@@ -27,6 +31,17 @@ namespace Dichiarazioni2014.Tests
             File.WriteAllBytes(Percorso, new byte[0]);
             Esegui(File.ReadAllText(PercorsoSchema()));
             Properties.Settings.Default.PathDB = Percorso;
+            Program.PercorsoDB = Percorso;
+            Program.PercorsoTempPdf = Cartella + "\\PDF\\";
+            Program.PercorsoImmagini = Cartella + "\\Icone\\";
+            Program.PercorsoLogErrori = Cartella + "\\LogErrori\\";
+            Program.PercorsoPacchettiCreati = Cartella + "\\PACCHETTI\\CREATI";
+            Program.PercorsoPacchettiSbloccati = Cartella + "\\PACCHETTI\\SBLOCCATI";
+            Program.PercorsoPacchettiImportati = Cartella + "\\PACCHETTI\\IMPORTATI";
+            foreach (string d in new[] { "PDF", "Icone", "LogErrori", "PACCHETTI/CREATI", "PACCHETTI/SBLOCCATI", "PACCHETTI/IMPORTATI" })
+                Directory.CreateDirectory(Path.Combine(Cartella, d));
+            foreach (string logo in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(PercorsoSchema())), "Icone")))
+                File.Copy(logo, Path.Combine(Cartella, "Icone", Path.GetFileName(logo)));
         }
 
         /// <summary>The schema file, found from the test output folder upwards.</summary>

@@ -396,14 +396,11 @@ namespace Dichiarazioni2014.Front_End
 
         /// <summary>
         /// XML di un pacchetto che contiene la sola dichiarazione passata, costruito dai valori
-        /// correnti dei controlli. Il documento è validato anche con ValidatoreXsd, così in caso di
-        /// errori ValidatoreXsd.ErrorLog contiene i dettagli da mostrare.
+        /// correnti dei controlli.
         /// </summary>
         public string GetXmlDichiarazione(int flagModello, ucAnagrafica anagrafica, Stringone stringone, UserControl modello)
         {
-            string xml = CreaXmlPacchetto(new List<XElement> { CreaDichiarazione(flagModello, anagrafica, stringone, modello) });
-            ValidatoreXsd.ValidaXmlDichiarazione(xml);
-            return xml;
+            return CreaXmlPacchetto(new List<XElement> { CreaDichiarazione(flagModello, anagrafica, stringone, modello) });
         }
 
         /// <summary>

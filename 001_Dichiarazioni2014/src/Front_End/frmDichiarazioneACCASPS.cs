@@ -359,7 +359,7 @@ namespace Dichiarazioni2014.Front_End
                 var frm = new frmCreaPacchetto();
                 assignACCASValues();
                 value = frm.GetXmlDichiarazione(stringone.FlagModello, ucAnagraficaDichiarazione, stringone, dicAccAsPs);
-                return validatoreDichiarazioni.ValidaXMLStream(value);
+                return ValidatoreXsd.ValidaXmlDichiarazione(value);
             }
             catch (Exception ex)
             {

@@ -264,7 +264,7 @@ namespace Dichiarazioni2014.Front_End
                 frmCreaPacchetto packetCreator = new frmCreaPacchetto();
                 this.assignICLAVValues();
                 str = packetCreator.GetXmlDichiarazione(this.stringone.FlagModello, this.ucAnagraficaDichiarazione, this.stringone, this.dicIclav);
-                return validatoreDichiarazioni.ValidaXMLStream(str);
+                return ValidatoreXsd.ValidaXmlDichiarazione(str);
             }
             catch (Exception exception)
             {

@@ -423,7 +423,7 @@ namespace Dichiarazioni2014.Front_End
 				assignICRICValues();
 				XMLString = CreaPacchetto.GetXmlDichiarazione(this.stringone.FlagModello, this.ucAnagraficaDichiarazione, this.stringone, dicIcric);
 				
-				return validatore.ValidaXMLStream(XMLString);
+				return ValidatoreXsd.ValidaXmlDichiarazione(XMLString);
 			}
 			catch (Exception ex)
 			{

@@ -514,7 +514,7 @@ namespace Dichiarazioni2014.Front_End
                 frmCreaPacchetto formpacchetto = new frmCreaPacchetto();
                 xmlDichiarazione =
                     formpacchetto.GetXmlDichiarazione(stringone.FlagModello, ucAnagraficaDichiarazione, stringone, dicIcricFrequenza);
-                return validatoreDichiarazioni.ValidaXMLStream(xmlDichiarazione);
+                return ValidatoreXsd.ValidaXmlDichiarazione(xmlDichiarazione);
             }
             catch (Exception ex)
             {
