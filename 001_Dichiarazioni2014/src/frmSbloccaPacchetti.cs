@@ -279,15 +279,15 @@ namespace Dichiarazioni2014
             // last.
             listaMatricole.Clear();
 
-            if(!Directory.Exists(root + "//" + TEMP))
+            if(!Directory.Exists(Path.Combine(root, TEMP)))
             {
-                Directory.CreateDirectory(root + "//" + TEMP);
+                Directory.CreateDirectory(Path.Combine(root, TEMP));
             }
 
             // Both temporary names carry only today's date, so every package opened on the same
             // day reuses the same two paths. They are deleted after reading.
-            string tmpPath = root + "//" + TEMP + "\\" + "File_" + System.DateTime.Now.ToString("ddMMyyyy") + ".cmp";
-            string f = root + "//" + TEMP + "\\" + "File_" + System.DateTime.Now.ToString("ddMMyyyy") + ".inps";    // Decompressed destination file path.
+            string tmpPath = Path.Combine(root, TEMP, "File_" + System.DateTime.Now.ToString("ddMMyyyy") + ".cmp");
+            string f = Path.Combine(root, TEMP, "File_" + System.DateTime.Now.ToString("ddMMyyyy") + ".inps");    // Decompressed destination file path.
 
             FileInfo nomeFileInfo = new FileInfo(nomePacchetto);
 
@@ -481,7 +481,7 @@ namespace Dichiarazioni2014
                         {
                             // The move happens only after commit and only when rows changed. Plain
                             // files stay where they are.
-                            File.Move(txtPathPacchetto.Text, Program.PercorsoPacchettiSbloccati + "\\" + nomeFileInfo.Name);
+                            File.Move(txtPathPacchetto.Text, Path.Combine(Program.PercorsoPacchettiSbloccati, nomeFileInfo.Name));
                         }
 
                     }

@@ -465,7 +465,7 @@ namespace Dichiarazioni2014.Front_End {
                                 messaggio = "Incongruenza tra il valore immesso per 'Provincia di nascita' (" + this.ProvinciaNascita + ")  e il codice fiscale inserito";
                                 elencoAnomalie.Add(progElenco++, messaggio);
                             }
-                            if (this.LuogoNascitaBelfiore != comune.Rows[0]["COMUNE"].ToString().Trim()) {
+                            if (this.LuogoNascitaBelfiore != comune.Rows[0]["COMUNEFISCALE"].ToString().Trim()) {
                                 messaggio = "Incongruenza tra il valore immesso per 'Comune di nascita' (" + this.LuogoNascitaBelfiore + ")  e il codice fiscale inserito";
                                 elencoAnomalie.Add(progElenco++, messaggio);
                             }

@@ -103,7 +103,7 @@ namespace Dichiarazioni2014.DataAccessLayer
             {
                 Anagrafica.CodiceFiscaleStringa = Riga["codicefiscale"].ToString();
                 Anagrafica.CodiceFiscaleRientrato = Riga["altrocodfis"].ToString();
-                if (progressivo > 0)
+                if (progressivo != 0)
                 {
                     Anagrafica.Sede = Sede;
                     Anagrafica.Certificato = Certificato;
@@ -112,7 +112,7 @@ namespace Dichiarazioni2014.DataAccessLayer
                     string[] Data = Riga["Datanascita"].ToString().Split('-');
                     System.DateTime CampoDataNascita = new System.DateTime(int.Parse(Data[0]), int.Parse(Data[1]), int.Parse(Data[2]));
                     Anagrafica.DataNascita = CampoDataNascita;
-                    if (Riga["DataPresentazione"].ToString() != "")
+                    if (progressivo > 0 && Riga["DataPresentazione"].ToString() != "")
                         Anagrafica.DataPresentazione = (DateTime)Riga["DataPresentazione"];
 
                     // inserita attenzione suquesta riga perchè usando il datatable sqlcompact il tipo

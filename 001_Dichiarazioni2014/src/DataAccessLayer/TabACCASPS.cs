@@ -36,7 +36,7 @@ namespace Dichiarazioni2014.DataAccessLayer
             // returns four nulls, so callers must skip null entries.
             String[] sqlInsert = new String[4];
 
-            if (DichiarazioneAccasps.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOPENSIONE || DichiarazioneAccasps.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOSOCIALE)
+            if (DichiarazioneAccasps.TipoAcc == ucACCASPS.TIPO_ACC.PENSIONESOCIALE || DichiarazioneAccasps.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOSOCIALE)
             {
 
                 sqlInsert[0] = GetSqlInsertPS(stringone, DichiarazioneAccasps, DichiarazioneAccasps.AnnoPSPrecedente, AnagraficaModelloACC, Progressivo, codStatoAnnoPSPrecedente, ANNO_PRECEDENTE);
@@ -334,7 +334,7 @@ namespace Dichiarazioni2014.DataAccessLayer
         public void GetDatiModello(long progressivoDichiarazione, Stringone stringone, ref ucACCASPS ModelloAccas)
         {
 
-            if (ModelloAccas.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOPENSIONE || ModelloAccas.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOSOCIALE)
+            if (ModelloAccas.TipoAcc == ucACCASPS.TIPO_ACC.PENSIONESOCIALE || ModelloAccas.TipoAcc == ucACCASPS.TIPO_ACC.ASSEGNOSOCIALE)
             {
                 #region DICHIARAZIONE PENSIONE
 

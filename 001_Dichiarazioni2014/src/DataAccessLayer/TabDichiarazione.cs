@@ -1508,13 +1508,14 @@ namespace Dichiarazioni2014.DataAccessLayer
                 if (Tipoaccesso == GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.MODIFICA)
                 {
                     progressivo = (long)getProgressivo(Stringone, conn, cmd);
-                    codPeriodoPrec = getProgStato(Stringone, progressivo, FLAG_ANNO_PRECEDENTE, conn, cmd);
-                    codPeriodoCorr = getProgStato(Stringone, progressivo, FLAG_ANNO_CORRENTE, conn, cmd);
+                    // Codes as in INSERIMENTO: getProgIstituto gave both lists of a year the same code.
+                    codPeriodoPrec = getMaxProgStato(Stringone, progressivo, conn, cmd);
+                    codPeriodoCorr = codPeriodoPrec + 1;
 
-                    progressivoASRettaStatalePrecedente = getProgIstituto(Stringone, progressivo, FLAG_ANNO_PRECEDENTE, true, conn, cmd);
-                    progressivoASRettaConferitaPrecedente = getProgIstituto(Stringone, progressivo, FLAG_ANNO_PRECEDENTE, false, conn, cmd);
-                    progressivoASRettaStatalCorrente = getProgIstituto(Stringone, progressivo, FLAG_ANNO_PRECEDENTE, true, conn, cmd);
-                    progressivoASRettaConferitaCorrente = getProgIstituto(Stringone, progressivo, FLAG_ANNO_CORRENTE, true, conn, cmd);
+                    progressivoASRettaStatalePrecedente = codPeriodoPrec + 2;
+                    progressivoASRettaConferitaPrecedente = codPeriodoPrec + 3;
+                    progressivoASRettaStatalCorrente = codPeriodoPrec + 4;
+                    progressivoASRettaConferitaCorrente = codPeriodoPrec + 5;
                 }
                 esito.Progressivo = progressivo;
 

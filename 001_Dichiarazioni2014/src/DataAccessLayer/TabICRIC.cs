@@ -57,7 +57,7 @@ namespace Dichiarazioni2014.DataAccessLayer
             strSQl.Append("Dichiarazione.FlagIndennita ");
             strSQl.Append("FROM ModelloICRIC INNER JOIN ");
             strSQl.Append("Dichiarazione ON ModelloICRIC.CodiceFiscale = Dichiarazione.CodiceFiscale AND ModelloICRIC.Progressivo = Dichiarazione.Progressivo AND ");
-            strSQl.Append("ModelloICRIC.AnnoEmissione = Dichiarazione.Anno ");
+            strSQl.Append("ModelloICRIC.AnnoEmissione = Dichiarazione.Anno AND ModelloICRIC.FlagIndennita = Dichiarazione.FlagIndennita ");
             // The tax code is escaped by doubling quotes, for example O'NEIL becomes O''NEIL. The
             // numeric keys are inserted as numbers.
             strSQl.Append(string.Format("WHERE (ModelloICRIC.FlagModello = {0}) AND (ModelloICRIC.CodiceFiscale = '{1}') AND (ModelloICRIC.AnnoEmissione = {2}) AND ", VALORE_MODELLO_ICRIC, EscapeSql(stringone.CodiceFiscale), stringone.AnnoEmissione));
@@ -107,7 +107,7 @@ namespace Dichiarazioni2014.DataAccessLayer
             strSQl2.Append("Dichiarazione.FlagIndennita ");
             strSQl2.Append("FROM ModelloICRIC INNER JOIN ");
             strSQl2.Append("Dichiarazione ON ModelloICRIC.CodiceFiscale = Dichiarazione.CodiceFiscale AND ModelloICRIC.Progressivo = Dichiarazione.Progressivo AND ");
-            strSQl2.Append("ModelloICRIC.AnnoEmissione = Dichiarazione.Anno ");
+            strSQl2.Append("ModelloICRIC.AnnoEmissione = Dichiarazione.Anno AND ModelloICRIC.FlagIndennita = Dichiarazione.FlagIndennita ");
             strSQl2.Append(string.Format("WHERE (ModelloICRIC.FlagModello = {0}) AND (ModelloICRIC.CodiceFiscale = '{1}') AND (ModelloICRIC.AnnoEmissione = {2}) AND ", VALORE_MODELLO_ICRIC, EscapeSql(stringone.CodiceFiscale), stringone.AnnoEmissione));
             strSQl2.Append(string.Format("(ModelloICRIC.Progressivo = {0}) AND (ModelloICRIC.FlagAnno = {1}) AND (Dichiarazione.FlagIndennita = {2})", progressivoDichiarazione.ToString(), ANNO_INCORSO , stringone.Flagindennita));
 

@@ -72,6 +72,7 @@ namespace Dichiarazioni2014.Front_End.AcquisizioneEImportazione
                         form.stringone = stringone;
                         form.Progressivo = 0;
                         form.TIPO_ACCESSO_MODELLO = GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.INSERIMENTO;
+                        form.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                         form.Show();
                     }
                     else
@@ -80,6 +81,7 @@ namespace Dichiarazioni2014.Front_End.AcquisizioneEImportazione
                         f.stringone = stringone;
                         f.Progressivo = 0;
                         f.TIPO_ACCESSO_MODELLO = GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.INSERIMENTO;
+                        f.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                         f.Show();
                     }
                     break;
@@ -89,6 +91,7 @@ namespace Dichiarazioni2014.Front_End.AcquisizioneEImportazione
                     form2.stringone = stringone;
                     form2.Progressivo = 0;
                     form2.TIPO_ACCESSO_MODELLO = GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.INSERIMENTO;
+                    form2.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                     form2.Show();
                     break;
 
@@ -97,6 +100,7 @@ namespace Dichiarazioni2014.Front_End.AcquisizioneEImportazione
                     formASPS.stringone = stringone;
                     formASPS.Progressivo = 0;
                     formASPS.TIPO_ACCESSO_MODELLO = GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.INSERIMENTO;
+                    formASPS.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                     formASPS.Show();
                     break;
             }

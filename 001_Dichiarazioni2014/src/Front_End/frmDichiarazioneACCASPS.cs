@@ -319,7 +319,7 @@ namespace Dichiarazioni2014.Front_End
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
             {
                 // On success the form closes. On failure nothing is shown and the form stays open.
-                esito = tabDichiarazione.DeleteIcric(stringone);
+                esito = tabDichiarazione.DeleteAccAsPs(stringone);
                 if (esito.Codice == 0)
                 {
                     MessageBox.Show("Eliminazione effettuata", "Attenzione");

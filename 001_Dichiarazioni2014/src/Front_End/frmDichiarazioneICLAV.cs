@@ -144,7 +144,7 @@ namespace Dichiarazioni2014.Front_End
             {
                 // The form closes only when the delete returns Codice 0. Otherwise it stays open
                 // with no message.
-                esito = tabDichiarazione.DeleteIcric(this.stringone);
+                esito = tabDichiarazione.DeleteIclav(this.stringone);
                 if (esito.Codice == 0)
                 {
                     MessageBox.Show("Eliminazione effettuata", "Attenzione");

@@ -260,9 +260,8 @@ namespace Dichiarazioni2014.Front_End
             // FlagAssenzaDatiSecondoGenitore is 1 when there is no second parent. In that case the
             // other-parent panel stays disabled.
             panDatiAnagraficiAltroGenitore.Enabled = !Convert.ToBoolean(dicIcricFrequenza.DatiRappresentanteLegale.FlagAssenzaDatiSecondoGenitore);
-            // A null residence for the second parent is read as "same residence as the declaring
-            // parent".
-            chkStessaResidenzaAltroGenitore.Checked = dicIcricFrequenza.DatiRappresentanteLegale.DatiResidenzaRL2 == null;
+            // The stored flag says whether the second parent has the declaring parent's residence.
+            chkStessaResidenzaAltroGenitore.Checked = dicIcricFrequenza.DatiRappresentanteLegale.FlagStessaResidenzaRL2 == 1;
             // Called explicitly because setting Checked to its current value raises no
             // CheckedChanged, and the dock layout must still be applied.
             chkStessaResidenzaAltroGenitore_CheckedChanged(null, null);
@@ -754,6 +753,7 @@ namespace Dichiarazioni2014.Front_End
             catch
             {
             }
+            dicIcricFrequenza.DatiModelloBase = (ucICRIC) ucRicoveri;
             dicIcricFrequenza.DatiModelloBase.SetControl(stringone);
             dicIcricFrequenza.DatiModelloBase.Sede = ucAnagraficaDichiarazione.Sede;
             dicIcricFrequenza.DatiModelloBase.Certificato = ucAnagraficaDichiarazione.Certificato;
@@ -783,7 +783,6 @@ namespace Dichiarazioni2014.Front_End
                 panDatiAnagraficiAltroGenitore.Enabled = false;                
             }
             assignDatiMinore(TIPO_ACCESSO_MODELLO);
-            dicIcricFrequenza.DatiModelloBase = (ucICRIC) ucRicoveri;
             dicIcricFrequenza.DatiModelloBase.AnnoCorrente = ucRicoveri.AnnoCorrente;
             dicIcricFrequenza.DatiModelloBase.AnnoPrecedente = ucRicoveri.AnnoPrecedente;
             // Compulsory-schooling data are copied only once the user is on one of the schooling

@@ -278,7 +278,7 @@ namespace Dichiarazioni2014.Front_End
             {
                 case 0:
                     selectCmd = "SELECT CodiceFiscale AS [Codice Fiscale], Anno as [Anno Emissione], FlagModello as [Modello], FlagAssegno as [Assegno Sociale],TipoPensione as [Tipo Pensione] ,FlagIndennita as [Indennita'] , Controcodice, Progressivo, Pacchetto as [Nome Pacchetto], Datacreazione as [Data Creazione], Datapacchetto as [Data creazione pacchetto], TipoDichiarante as [Dichiarante] FROM DICHIARAZIONE";
-                    selectCmd = selectCmd + " WHERE FLAGMODELLO=2";
+                    selectCmd = selectCmd + " WHERE FLAGMODELLO=2 ";
                     if (!this.txtCodiceFiscale.Text.Trim().Equals(string.Empty))
                     {
                         selectCmd = selectCmd + "AND CodiceFiscale like '" + codiceFiscale + "%' ";
@@ -325,7 +325,8 @@ namespace Dichiarazioni2014.Front_End
                     }
                     break;
             }
-            selectCmd = selectCmd + " ORDER BY CodiceFiscale, Anno, FlagModello, FlagAssegno, TipoPensione, FlagIndennita, Controcodice";
+            // By position (CodiceFiscale, Anno, FlagModello, FlagAssegno, TipoPensione, FlagIndennita, Controcodice): the bare names are ambiguous over the ICRIC join.
+            selectCmd = selectCmd + " ORDER BY 1, 2, 3, 4, 5, 6, 7";
             DataAccessLayer.RicercaModello modello = new DataAccessLayer.RicercaModello();
             this.dgvRicercaDichiarazioni.DataSource = modello.RicercaModelli(selectCmd);
             this.btnMostraDichiarazione.Enabled = this.dgvRicercaDichiarazioni.RowCount > 0;
@@ -385,6 +386,7 @@ namespace Dichiarazioni2014.Front_End
                         else
                             form.TIPO_ACCESSO_MODELLO = BusinesLogicLayer.GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.LETTURA;
                         form.NomePacchetto = this.nomePacchetto;
+                        form.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                         form.Show();
                     }
                     else
@@ -397,6 +399,7 @@ namespace Dichiarazioni2014.Front_End
                         else
                             f.TIPO_ACCESSO_MODELLO = BusinesLogicLayer.GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.LETTURA;
                         f.NomePacchetto = this.nomePacchetto;
+                        f.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                         f.Show();
                     }
                     break;
@@ -410,6 +413,7 @@ namespace Dichiarazioni2014.Front_End
                     else
                         form2.TIPO_ACCESSO_MODELLO = BusinesLogicLayer.GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.LETTURA;
                     form2.NomePacchetto = this.nomePacchetto;
+                    form2.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                     form2.Show();
                     break;
 
@@ -422,6 +426,7 @@ namespace Dichiarazioni2014.Front_End
                     else
                         formASPS.TIPO_ACCESSO_MODELLO = BusinesLogicLayer.GestioneTabDichiarazioni.TIPO_ACCESSO_MODELLO.LETTURA;
                     formASPS.NomePacchetto = this.nomePacchetto;
+                    formASPS.MdiParent = Main.MDIform; // before Show: Mono's tool window cannot become an MDI child in Load
                     formASPS.Show();
                     break;
             }
@@ -495,6 +500,8 @@ namespace Dichiarazioni2014.Front_End
             this.cmbTipoModello.Items.Add("ICLAV");
             this.cmbTipoModello.Items.Add("ICRIC - INDENNITA' DI FREQUENZA");
             this.cmbTipoModello.Items.Add("ICRIC - INDENNITA' DI ACCOMPAGNAMENTO");
+            this.cmbTipoModello.Items.Add("ACC - PENSIONE SOCIALE");
+            this.cmbTipoModello.Items.Add("ACC - ASSEGNO SOCIALE");
         }
     }
 }

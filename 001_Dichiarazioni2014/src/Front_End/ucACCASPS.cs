@@ -832,7 +832,6 @@ namespace Dichiarazioni2014.Front_End
         public enum TIPO_ACC
         {
             PENSIONESOCIALE = 0,
-            ASSEGNOPENSIONE = PENSIONESOCIALE,
             ASSEGNOSOCIALE = 1
         }
 

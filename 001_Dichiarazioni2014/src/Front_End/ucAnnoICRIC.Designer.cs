@@ -41,7 +41,7 @@ namespace Dichiarazioni2014.Front_End
             this.gpbAnno.Controls.Add(this.panRicovero);
             this.gpbAnno.Controls.Add(this.ucElencoPeriodiRicovero);
             this.gpbAnno.Controls.Add(this.chkStatoRicoverato);
-            this.gpbAnno.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gpbAnno.Dock = System.Windows.Forms.DockStyle.Top; // not Fill: Mono sizes the AutoSize parent (ucICRIC sets it) from Top-docked children only
             this.gpbAnno.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.gpbAnno.Location = new System.Drawing.Point(0, 0);
             this.gpbAnno.Name = "gpbAnno";

@@ -771,12 +771,12 @@ namespace Dichiarazioni2014.Front_End
         /// <summary>
         /// Shows or hides a detail panel without letting the page jump. The AutoSize parents resize
         /// when visibility changes, so the scroll position of the host form is saved first and
-        /// restored afterwards. When the control is not hosted in a form, FindForm returns null and
-        /// only the visibility changes.
+        /// restored afterwards. When the control is not hosted in that form (none, or the package
+        /// form), only the visibility changes.
         /// </summary>
         private void ModificaVisibilitaPannello(Control datiFrequenza, bool visible)
         {
-            frmDichiarazioneICRIC_Freq pannelloDIchiarazioneICRIC = (frmDichiarazioneICRIC_Freq)this.FindForm();
+            frmDichiarazioneICRIC_Freq pannelloDIchiarazioneICRIC = this.FindForm() as frmDichiarazioneICRIC_Freq;
             Panel panelDichiarazione = null;
             int posizioneAttualeScroll = 0;
             if (pannelloDIchiarazioneICRIC != null)
@@ -1049,7 +1049,7 @@ namespace Dichiarazioni2014.Front_End
             if (chkFrequenzaClassi.Checked)
                 chkNonFrequenzaClassi.Checked = false;
 
-            frmDichiarazioneICRIC_Freq pannelloDIchiarazioneICRIC = (frmDichiarazioneICRIC_Freq)this.FindForm();
+            frmDichiarazioneICRIC_Freq pannelloDIchiarazioneICRIC = this.FindForm() as frmDichiarazioneICRIC_Freq;
             Panel panelDichiarazione = null;
             int posizioneAttualeScroll = 0;
             if (pannelloDIchiarazioneICRIC != null)
@@ -1331,7 +1331,7 @@ namespace Dichiarazioni2014.Front_End
             // ucCentroAmbulatoriale
             // 
             this.ucCentroAmbulatoriale.AutoSize = true;
-            this.ucCentroAmbulatoriale.DataLimiteInferiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
+            this.ucCentroAmbulatoriale.DataLimiteInferiore = new System.DateTime(2012, 1, 1, 0, 0, 0, 0);
             this.ucCentroAmbulatoriale.DataLimiteSuperiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
             this.ucCentroAmbulatoriale.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucCentroAmbulatoriale.FlagFrequenza = false;
@@ -1374,7 +1374,7 @@ namespace Dichiarazioni2014.Front_End
             // ucCentroDiFormazione
             // 
             this.ucCentroDiFormazione.AutoSize = true;
-            this.ucCentroDiFormazione.DataLimiteInferiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
+            this.ucCentroDiFormazione.DataLimiteInferiore = new System.DateTime(2012, 1, 1, 0, 0, 0, 0);
             this.ucCentroDiFormazione.DataLimiteSuperiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
             this.ucCentroDiFormazione.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucCentroDiFormazione.FlagFrequenza = false;
@@ -1429,7 +1429,7 @@ namespace Dichiarazioni2014.Front_End
             // ucScuolaSecondoGrado
             // 
             this.ucScuolaSecondoGrado.AutoSize = true;
-            this.ucScuolaSecondoGrado.DataLimiteInferiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
+            this.ucScuolaSecondoGrado.DataLimiteInferiore = new System.DateTime(2012, 1, 1, 0, 0, 0, 0);
             this.ucScuolaSecondoGrado.DataLimiteSuperiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
             this.ucScuolaSecondoGrado.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucScuolaSecondoGrado.FlagFrequenza = false;
@@ -1522,7 +1522,7 @@ namespace Dichiarazioni2014.Front_End
             // ucScuolaInfanzia
             // 
             this.ucScuolaInfanzia.AutoSize = true;
-            this.ucScuolaInfanzia.DataLimiteInferiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
+            this.ucScuolaInfanzia.DataLimiteInferiore = new System.DateTime(2012, 1, 1, 0, 0, 0, 0);
             this.ucScuolaInfanzia.DataLimiteSuperiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
             this.ucScuolaInfanzia.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucScuolaInfanzia.FlagFrequenza = false;
@@ -1565,7 +1565,7 @@ namespace Dichiarazioni2014.Front_End
             // ucAsiloNido
             // 
             this.ucAsiloNido.AutoSize = true;
-            this.ucAsiloNido.DataLimiteInferiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
+            this.ucAsiloNido.DataLimiteInferiore = new System.DateTime(2012, 1, 1, 0, 0, 0, 0);
             this.ucAsiloNido.DataLimiteSuperiore = new System.DateTime(2013, 12, 31, 0, 0, 0, 0);
             this.ucAsiloNido.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucAsiloNido.FlagFrequenza = false;
@@ -1909,6 +1909,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbClasse5.TabStop = true;
             this.rbClasse5.Text = "V";
             this.rbClasse5.UseVisualStyleBackColor = true;
+            this.rbClasse5.CheckedChanged += new System.EventHandler(this.rbClasse5_CheckedChanged);
             // 
             // rbClasse4
             // 
@@ -1920,6 +1921,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbClasse4.TabStop = true;
             this.rbClasse4.Text = "IV";
             this.rbClasse4.UseVisualStyleBackColor = true;
+            this.rbClasse4.CheckedChanged += new System.EventHandler(this.rbClasse4_CheckedChanged);
             // 
             // rbClasse3
             // 
@@ -1931,6 +1933,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbClasse3.TabStop = true;
             this.rbClasse3.Text = "III";
             this.rbClasse3.UseVisualStyleBackColor = true;
+            this.rbClasse3.CheckedChanged += new System.EventHandler(this.rbClasse3_CheckedChanged);
             // 
             // rbClasse2
             // 
@@ -1942,6 +1945,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbClasse2.TabStop = true;
             this.rbClasse2.Text = "II";
             this.rbClasse2.UseVisualStyleBackColor = true;
+            this.rbClasse2.CheckedChanged += new System.EventHandler(this.rbClasse2_CheckedChanged);
             // 
             // rbClasse1
             // 
@@ -1953,6 +1957,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbClasse1.TabStop = true;
             this.rbClasse1.Text = "I";
             this.rbClasse1.UseVisualStyleBackColor = true;
+            this.rbClasse1.CheckedChanged += new System.EventHandler(this.rbClasse1_CheckedChanged);
             // 
             // label3
             // 

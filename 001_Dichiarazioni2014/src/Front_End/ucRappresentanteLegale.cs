@@ -259,11 +259,11 @@ namespace Dichiarazioni2014.Front_End {
 
     /// <summary>
     /// The host form's scroll position is saved before showing or hiding the residence panel, then
-    /// restored, so the page does not jump. FindForm is null while the control is not on a form,
-    /// and the cast throws if the form is of another type.
+    /// restored, so the page does not jump. On any other form, or on none (package creation),
+    /// only the panel changes.
     /// </summary>
     private void checkBox1_CheckedChanged(object sender, EventArgs e) {
-      frmDichiarazioneICRIC_Freq form = (frmDichiarazioneICRIC_Freq)this.FindForm();
+      frmDichiarazioneICRIC_Freq form = this.FindForm() as frmDichiarazioneICRIC_Freq;
       Panel p = null;
       int val = 0;
       if (form != null) {
@@ -347,7 +347,6 @@ namespace Dichiarazioni2014.Front_End {
         elencoErrori.Add(riga++, errore);
       } else
         con.ControllaDati("", ref riga, ref elencoErrori);
-      con.ControllaDati("", ref riga, ref elencoErrori);
       riga = 51;
       // The designer sets this date to new DateTime(0L), which equals DateTime.MinValue. An
       // untouched control therefore takes the submission date from the registry section before its
@@ -382,7 +381,6 @@ namespace Dichiarazioni2014.Front_End {
           elencoErrori.Add(riga++, errore);
         } else
           con.ControllaDati("", ref riga, ref elencoErrori);
-        con.ControllaDati("", ref riga, ref elencoErrori);
         // Documenti di riconoscimento
         riga = 91;
         if (this.DocumentoRiconoscimentoRL2.DataPresentazioneDichiarazione == DateTime.MinValue)
