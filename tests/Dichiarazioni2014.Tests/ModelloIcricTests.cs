@@ -220,7 +220,7 @@ namespace Dichiarazioni2014.Tests
         [Theory]
         [InlineData("Certificato", "Il campo 'Certificato' non può avere valore nullo.")]
         [InlineData("Cognome", "Il campo 'Cognome' non può avere valore nullo.")]
-        [InlineData("CognomeRappresentante", "Cognome")]
+        [InlineData("CognomeRappresentante", "Il campo 'Cognome' non può avere valore nullo.")]
         [InlineData("Indirizzo", "Il campo Indirizzo non può avere valore nullo.")]
         [InlineData("Telefono", "Almeno uno dei campi Telefono, Cellulare, E-mail e Pec deve essere valorizzato.")]
         public void DatiAnagrafici_CampoObbligatorioVuoto_Rifiutato(string campo, string messaggio)
@@ -240,7 +240,7 @@ namespace Dichiarazioni2014.Tests
                         case "Indirizzo": a.ResidenzaDichiarante.Indirizzo = ""; break;
                         case "Telefono": a.ContattiDichiarante.Telefono = ""; break;
                     }
-                    Assert.Contains(messaggio, Errori(s, a, m, 0));
+                    Assert.Equal(messaggio, Errori(s, a, m, 0));
                 }
             }
         }
