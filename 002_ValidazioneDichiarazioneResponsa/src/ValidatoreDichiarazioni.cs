@@ -227,7 +227,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                     }
                     else if (statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti)
                     {
-                        String intestazione = esito; esito = "";
+                        String intestazione = esito;
+                        esito = "";
                         foreach (String strKey in Utility.ListaNotificheValidazione.Keys)
                         {
                             esito += strKey;
@@ -437,7 +438,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                 }
                 else if (statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti)
                 {
-                    String intestazione = esito; esito = "";
+                    String intestazione = esito;
+                    esito = "";
                     foreach (String strKey in Utility.ListaNotificheValidazione.Keys)
                     {
                         esito = esito + strKey;

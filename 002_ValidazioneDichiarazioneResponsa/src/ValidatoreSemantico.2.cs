@@ -2257,7 +2257,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                 // of contact (true, false, false), unlike the
                                                                 // supplier check.
                                                                 Utility.VerificaContatti(datoTxt, "M89  | Dati dei Contatti della Struttura della Classe nella frequenza didattica mancanti od incompleti. E' obbligatorio indicare almeno uno tra Email, Pec, Fax e Telefono.", strutture.Element("Contatti").Element("Contatto").Element("Email"), strutture.Element("Contatti").Element("Contatto").Element("PEC"), strutture.Element("Contatti").Element("Contatto").Element("Telefono"), strutture.Element("Contatti").Element("Contatto").Element("Cellulare"), strutture.Element("Contatti").Element("Fax"), true, false, false, ref statoValidazione);
-                                                                flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti; flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
+                                                                flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
+                                                                flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
                                                             }
                                                         }
 
@@ -2436,7 +2437,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     else
                                                     {
                                                         Utility.VerificaContatti(datoTxt, "M96  | Dati dei Contatti della Struttura del Corso nella frequenza didattica mancanti od incompleti. E' obbligatorio indicare almeno uno tra Email, Pec, Fax e Telefono.", struttura.Element("Contatti").Element("Contatto").Element("Email"), struttura.Element("Contatti").Element("Contatto").Element("PEC"), struttura.Element("Contatti").Element("Contatto").Element("Telefono"), struttura.Element("Contatti").Element("Contatto").Element("Cellulare"), struttura.Element("Contatti").Element("Fax"), true, false, false, ref statoValidazione);
-                                                        flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti; flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
+                                                        flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
+                                                        flagPresenzaErroriNonBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriNonBloccanti;
                                                     }
                                                 }
 
