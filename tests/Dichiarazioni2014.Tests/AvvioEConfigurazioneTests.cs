@@ -109,7 +109,7 @@ namespace Dichiarazioni2014.Tests
         [Fact]
         public void Avvio_AprelAcquisitoreELaFinestra_EsciETastoEsciLaChiudono()
         {
-            using (new BaseDatiDiProva())
+            using (var db = new BaseDatiDiProva())
             {
                 foreach (string comando in new[] { "esciToolStripMenuItem", "tsLogOut" })
                 {
@@ -131,6 +131,21 @@ namespace Dichiarazioni2014.Tests
                     Application.DoEvents();
                     Assert.True(main.IsDisposed);
                 }
+
+                // Con una base dati che non si apre: il messaggio, poi la finestra si chiude senza eccezioni.
+                Impostazioni.Default.PathDB = Path.Combine(db.Cartella, "manca.sdf");
+                string titolo = null;
+                var chiudi = new Timer { Interval = 50 };
+                chiudi.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Main)).ToList()) { titolo = f.Text; f.Close(); }
+                };
+                chiudi.Start();
+                Main fallita = Apri(new Main());
+                chiudi.Dispose();
+
+                Assert.Equal("ATTENZIONE!", titolo);
+                Assert.True(fallita.IsDisposed);
             }
         }
 

@@ -94,7 +94,20 @@ namespace Dichiarazioni2014.Tests
                 string m3c;
                 using (var f = Apri(new frmCreaPacchetto()))
                 {
-                    Campo<CheckBox>(f, "chkSelezionaDichiarazioni").Checked = true;
+                    var griglia = Campo<DataGridView>(f, "dgvElencoDichiarazioni");
+                    var seleziona = Campo<CheckBox>(f, "chkSelezionaDichiarazioni");
+                    Func<string> conteggio = () => Campo<Label>(f, "lblDichiarazioniSelezionate").Text;
+                    seleziona.Checked = true;
+                    Assert.EndsWith(": 2", conteggio());
+                    seleziona.Checked = false;
+                    Assert.EndsWith(": 0", conteggio());
+                    // Il click sulle caselle, una dopo l'altra: il conteggio segue ogni click.
+                    for (int riga = 0; riga < 2; riga++)
+                    {
+                        griglia.CurrentCell = griglia.Rows[riga].Cells[0];
+                        Chiama(griglia, "OnCellContentClick", new DataGridViewCellEventArgs(0, riga));
+                        Assert.EndsWith(": " + (riga + 1), conteggio());
+                    }
                     List<string> messaggi = Messaggi(() => Chiama(f, "btnCreaPacchetto_Click", null, EventArgs.Empty));
                     Assert.Contains("Pacchetto creato", Assert.Single(messaggi));
                     Assert.Equal(0, Campo<DataTable>(f, "elencoDichiarazioni").Rows.Count);

@@ -56,9 +56,9 @@ namespace Dichiarazioni2014.Front_End
             catch (Exception ex)
             {
                 // Close() does not end this method: return, so the dialog below does not run after
-                // a failed update.
+                // a failed update; the form closes once its load has ended.
                 MessageBox.Show(this, "Si sono verificati problemi durante la procedura di aggiornamento della base dati locale Dichiarazioni2014.sdf.\n" + ex.Message + "\nImpossibile aprire l'applicazione.", "ATTENZIONE!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
                 return;
             }
 

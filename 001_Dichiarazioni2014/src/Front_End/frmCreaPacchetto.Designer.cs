@@ -107,6 +107,7 @@ namespace Dichiarazioni2014.Front_End
             this.dgvElencoDichiarazioni.Size = new System.Drawing.Size(1079, 237);
             this.dgvElencoDichiarazioni.TabIndex = 1;
             this.dgvElencoDichiarazioni.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvElencoDichiarazioni_CurrentCellDirtyStateChanged);
+            this.dgvElencoDichiarazioni.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvElencoDichiarazioni_CellContentClick);
             this.dgvElencoDichiarazioni.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvElencoDichiarazioni_CellValueChanged);
             // 
             // lblDescrizione

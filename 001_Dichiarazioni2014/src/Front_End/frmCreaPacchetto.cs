@@ -91,6 +91,12 @@ namespace Dichiarazioni2014.Front_End
                 dgvElencoDichiarazioni.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        private void dgvElencoDichiarazioni_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono cambia la casella senza segnalarla come modificata: la si conferma al click.
+            dgvElencoDichiarazioni.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         private void dgvElencoDichiarazioni_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             aggiornaNumeroSelezionate();
