@@ -78,9 +78,10 @@ namespace Dichiarazioni2014.BusinesLogicLayer
                     if (i != -1)
                         ch = "ABCDEFGHIJKLMNOPQRSTUVWXYZ".Substring(i, 1).ToCharArray()[0];
 
-                    // Any other character (for example a symbol) gives -1 here, and indexing a
-                    // table with it throws IndexOutOfRangeException.
+                    // Any other character (for example a symbol) gives -1 here, and the code is
+                    // rejected.
                     i = "ABCDEFGHIJKLMNOPQRSTUVWXYZ".IndexOf(ch);
+                    if (i == -1) return false;
 
                     // j is 0-based, so j = 0, 2, 4 ... are the odd positions 1, 3, 5 ... of the
                     // code.
@@ -374,7 +375,7 @@ namespace Dichiarazioni2014.BusinesLogicLayer
                 {
                     // Signs and inner spaces are handled by int parsing, so "-123" counts as
                     // numeric. Its length check counts the sign.
-                    app = Convert.ToInt32(valore.Trim());
+                    Convert.ToInt64(valore.Trim());
                 }
                 catch 
                 {
