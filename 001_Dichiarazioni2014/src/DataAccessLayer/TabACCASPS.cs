@@ -282,10 +282,9 @@ namespace Dichiarazioni2014.DataAccessLayer
                     // The start date is sent as an eight-digit string, for example 15 March 2024
                     // becomes '20240315'.
                     sql += " CONVERT(nvarchar,'" + AnnoAccASCorrente.RettaStatalePeriodoDal.ToString("yyyyMMdd") + "',120)" + ",";
-                    // The end-date column is filled with today's date at the time the statement is
-                    // built. RettaStatalePeriodoAl is not used here, although the reload reads
-                    // this column back into it.
-                    sql += " CONVERT(nvarchar,'" + DateTime.Now.ToString("yyyyMMdd") + "',120)" + ",";
+                    // The end-date column is filled from RettaStatalePeriodoAl, which the reload
+                    // reads this column back into.
+                    sql += " CONVERT(nvarchar,'" + AnnoAccASCorrente.RettaStatalePeriodoAl.ToString("yyyyMMdd") + "',120)" + ",";
                 }
                 else
                 {
@@ -300,7 +299,7 @@ namespace Dichiarazioni2014.DataAccessLayer
                     sql += 1 + ",";
                     sql += "'" + Controlli.TogliApici(AnnoAccASCorrente.IndirizzoRettaACarico) + "'" + ",";
                     sql += " CONVERT(nvarchar,'" + AnnoAccASCorrente.RettaACaricoPeriodoDal.ToString("yyyyMMdd") + "',120)" + ",";
-                    sql += " CONVERT(nvarchar,'" + DateTime.Now.ToString("yyyyMMdd") + "',120)" + ",";
+                    sql += " CONVERT(nvarchar,'" + AnnoAccASCorrente.RettaACaricoPeriodoAl.ToString("yyyyMMdd") + "',120)" + ",";
                     // The amount is converted to text with the current culture, then commas are
                     // turned into dots. Under an Italian culture, 1234,50 becomes '1234.50' for
                     // CONVERT(money). The value must not contain a thousands separator, or the
