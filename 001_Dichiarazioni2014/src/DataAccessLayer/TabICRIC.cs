@@ -622,7 +622,7 @@ namespace Dichiarazioni2014.DataAccessLayer
                     // The date goes into the SQL text as a quoted yyyyMMdd string, for example
                     // 20140315, so the result does not depend on the machine's culture settings.
                     istruzioneSQL += " CONVERT(nvarchar,'" + AnnoIcric.DataRicoveroAnnoCorrenteDataDal.ToString("yyyyMMdd") + "',120),";
-                    istruzioneSQL += " CONVERT(nvarchar,'" + DateTime.Now.ToString("yyyyMMdd") + "',120),";
+                    istruzioneSQL += " CONVERT(nvarchar,'" + AnnoIcric.DataRicoveroAnnoCorrenteDataAl.ToString("yyyyMMdd") + "',120),";
                 }
                 else
                 {
