@@ -146,21 +146,30 @@ namespace Dichiarazioni2014.DataAccessLayer
 
         /// <summary>
         /// Soft-deletes all existing rows and then inserts the new one, giving back an empty string
-        /// on success or the error message. The two steps run on separate openings, so an insert
-        /// that fails leaves no active row.
+        /// on success or the error message. The two steps run in one transaction, so an insert
+        /// that fails leaves the earlier rows as they were.
         /// </summary>
         public string Salva(SoggettoPresentazione soggPres)
         {
-            string result = DeleteAllLogically();
+            string result = string.Empty;
             if (result == string.Empty)
             {
+                SqlCeTransaction transaction = null;
                 try
                 {
                     Command.Connection = Connection;
-                    Command.CommandText = GetSqlInsertSoggettoPresentazione(soggPres);
+                    string sqlInsert = GetSqlInsertSoggettoPresentazione(soggPres);
                     // Clears parameters left on the shared command by earlier calls; otherwise
                     // AddWithValue would add duplicate names.
                     Command.Parameters.Clear();
+
+                    Connection.Open();
+                    transaction = Connection.BeginTransaction();
+                    Command.Transaction = transaction;
+                    Command.CommandText = GetSqlDeleteAllLogically();
+                    Command.ExecuteNonQuery();
+
+                    Command.CommandText = sqlInsert;
                     // Null properties are stored as empty strings, not DBNull.
                     Command.Parameters.AddWithValue("@CodiceFiscale", soggPres.CodiceFiscale ?? string.Empty);
                     Command.Parameters.AddWithValue("@Cognome", soggPres.Cognome ?? string.Empty);
@@ -168,15 +177,20 @@ namespace Dichiarazioni2014.DataAccessLayer
                     Command.Parameters.AddWithValue("@Tipo", soggPres.Tipo ?? string.Empty);
                     Command.Parameters.AddWithValue("@DescrizioneTipo", soggPres.DescrizioneTipo ?? string.Empty);
 
-                    Connection.Open();
                     Command.ExecuteNonQuery();
+                    transaction.Commit();
                 }
                 catch (Exception e)
                 {
+                    if (transaction != null)
+                    {
+                        transaction.Rollback();
+                    }
                     return e.Message;
                 }
                 finally
                 {
+                    Command.Transaction = null;
                     Command.Parameters.Clear();
                     Connection.Close();
                 }
