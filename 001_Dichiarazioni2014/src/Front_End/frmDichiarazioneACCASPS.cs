@@ -822,9 +822,8 @@ namespace Dichiarazioni2014.Front_End
             dicAccAsPs.Sede = ucAnagraficaDichiarazione.Sede;
             dicAccAsPs.Certificato = ucAnagraficaDichiarazione.Certificato;
             dicAccAsPs.SezioneWizard = schedaCorrente;
-            // Age by calendar year only: someone born in December 2010 counts as 18, and not a
-            // minor, for all of 2028.
-            ucAnagraficaDichiarazione.IsMinore = DateTime.Today.Year - ucAnagraficaDichiarazione.DataNascita.Year < 18;
+            // Minor until the 18th birthday has been reached, counted to the day.
+            ucAnagraficaDichiarazione.IsMinore = ucAnagraficaDichiarazione.DataNascita.Date.AddYears(18) > DateTime.Today;
         }
 
         private void VisualizzaDichiarazioneACCASPS()
