@@ -584,9 +584,8 @@ namespace Dichiarazioni2014.Front_End
             dicIcric.SezioneWizard = this.schedaCorrente;
 
             dicIcric.DataNascitaTitolare = this.ucAnagraficaDichiarazione.DataNascita;
-            // Age by calendar year only: someone born 2007-12-31 counts as 18 for the whole of
-            // 2025, before the actual birthday.
-            this.ucAnagraficaDichiarazione.IsMinore = DateTime.Today.Year - ucAnagraficaDichiarazione.DataNascita.Year < 18;
+            // The holder counts as a minor until the day of the 18th birthday.
+            this.ucAnagraficaDichiarazione.IsMinore = ucAnagraficaDichiarazione.DataNascita.Date.AddYears(18) > DateTime.Today;
 
             dicIcric.AnnoCorrente = ucICRICDichiarazione.AnnoCorrente;
             dicIcric.AnnoPrecedente = ucICRICDichiarazione.AnnoPrecedente;
