@@ -785,9 +785,9 @@ namespace Dichiarazioni2014.Front_End
             assignDatiMinore(TIPO_ACCESSO_MODELLO);
             dicIcricFrequenza.DatiModelloBase.AnnoCorrente = ucRicoveri.AnnoCorrente;
             dicIcricFrequenza.DatiModelloBase.AnnoPrecedente = ucRicoveri.AnnoPrecedente;
-            // Compulsory-schooling data are copied only once the user is on one of the schooling
-            // tabs. Earlier sections leave the model's values as they were.
-            if (ucICRICIstrObbl != null && (schedaCorrente == CONST_TAB_SCHEDA_ISTR_OBBL || schedaCorrente == CONST_TAB_SCHEDA_ISTR_NON_OBBL))
+            // Compulsory-schooling data are copied while the user is on one of the schooling
+            // tabs, or always in MODIFICA, where the controls were loaded from the stored data.
+            if (ucICRICIstrObbl != null && (schedaCorrente == CONST_TAB_SCHEDA_ISTR_OBBL || schedaCorrente == CONST_TAB_SCHEDA_ISTR_NON_OBBL || TIPO_ACCESSO_MODELLO == TIPO_ACCESSO_MODELLO.MODIFICA))
             {
                 // The compulsory flag is also pushed into the non-compulsory control, so its
                 // options stay consistent.
@@ -798,8 +798,8 @@ namespace Dichiarazioni2014.Front_End
                 dicIcricFrequenza.IstitutoClasseAnnoInCorso = ucICRICIstrObbl.IstitutoClasseAnnoInCorso;
             }
 
-            // Non-compulsory data are copied only while on the last tab.
-            if (ucICRICIstrNonObbl != null && schedaCorrente == CONST_TAB_SCHEDA_ISTR_NON_OBBL)
+            // Non-compulsory data are copied while on the last tab, or always in MODIFICA.
+            if (ucICRICIstrNonObbl != null && (schedaCorrente == CONST_TAB_SCHEDA_ISTR_NON_OBBL || TIPO_ACCESSO_MODELLO == TIPO_ACCESSO_MODELLO.MODIFICA))
             {
                 dicIcricFrequenza.FlagFrequenzaCorsi = ucICRICIstrNonObbl.FlagFrequenzaCorsi;
                 dicIcricFrequenza.FlagFrequenzaAsiloNido = ucICRICIstrNonObbl.FlagFrequenzaAsiloNido;
