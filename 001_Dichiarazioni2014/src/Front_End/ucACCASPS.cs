@@ -54,7 +54,8 @@ namespace Dichiarazioni2014.Front_End
                 // above, it renames the pensione sociale page.
                 tabAccasPs.TabPages[TAB_DATIANAGRAFICI].Text = "Soggiorno/ Residenza";
             } else if (stringone.AssegnoSociale == 1) {
-                int annoNascita = Convert.ToInt16(stringone.CodiceFiscale.Substring(6, 2));
+                int annoNascita;
+                Int32.TryParse(stringone.CodiceFiscale.Substring(6, 2), out annoNascita);
                 TipoAcc = TIPO_ACC.PENSIONESOCIALE;
             }
 
@@ -446,10 +447,9 @@ namespace Dichiarazioni2014.Front_End
                         }
                         else
                         {
-                            // Each institute with periods overwrites this value. It ends up
-                            // holding the latest date of the last institute enumerated that has
-                            // periods, not the latest of all institutes.
-                            dataFineRettaStatale = ucIstitutoStatoPeriodi.ElencoPeriodi.GetMaxDateInElenco();
+                            // Each institute with periods raises this value when later. It ends
+                            // up holding the latest date of all institutes that have periods.
+                            dataFineRettaStatale = new DateTime(Math.Max(dataFineRettaStatale.Ticks, ucIstitutoStatoPeriodi.ElencoPeriodi.GetMaxDateInElenco().Ticks));
                         }
 
                         for (int jj = 0; jj < 100; jj++)
@@ -491,7 +491,7 @@ namespace Dichiarazioni2014.Front_End
                         }
                         else
                         {
-                            dataFineRettaACarico = ucIstitutoStatoPeriodi.ElencoPeriodi.GetMaxDateInElenco();
+                            dataFineRettaACarico = new DateTime(Math.Max(dataFineRettaACarico.Ticks, ucIstitutoStatoPeriodi.ElencoPeriodi.GetMaxDateInElenco().Ticks));
                         }
 
                         if (ucIstitutoStatoPeriodi.Retta == 0)
@@ -887,6 +887,7 @@ namespace Dichiarazioni2014.Front_End
                     return;
                 }
 
+                elementoCorrente.BackColor = Color.Gainsboro;
                 foreach (DictionaryEntry dlocale in _listaPeriodiGlobale)
                 {
                     ucPeriodo elementoLocale = (ucPeriodo)dlocale.Value;
@@ -905,15 +906,13 @@ namespace Dichiarazioni2014.Front_End
                     // Name.
                     if (elementoCorrente.DataDal.Value >= elementoLocale.DataDal.Value && elementoCorrente.DataAl.Value <= elementoLocale.DataAl.Value)
                     {
-                        // A clashing period is painted RosyBrown and the flag is set. Each
-                        // comparison repaints the current period, so its final colour comes from
-                        // its last comparison, while the flag stays set.
+                        // A clashing period is painted RosyBrown and the flag is set. A later
+                        // comparison without a clash leaves the colour as it is.
                         elementoCorrente.BackColor = Color.RosyBrown;
                         IsElencoPeriodiSovrapposti = true;
                     }
                     else
                     {
-                        elementoCorrente.BackColor = Color.Gainsboro;
                         // The period ends strictly inside the other one. For example, 1/3–10/3
                         // against 5/3–20/3 overlaps. Ending exactly on the other's start or end
                         // day does not match here. The reverse case is caught when the roles swap
@@ -922,10 +921,6 @@ namespace Dichiarazioni2014.Front_End
                         {
                             elementoCorrente.BackColor = Color.RosyBrown;
                             IsElencoPeriodiSovrapposti = true;
-                        }
-                        else
-                        {
-                            elementoCorrente.BackColor = Color.Gainsboro;
                         }
                     }
                 }
