@@ -14,8 +14,8 @@ namespace Dichiarazioni2014.Front_End
         /// </summary>
         private const string KeyCodeCancella = "\x8";
         /// <summary>
-        /// Used as an age threshold in ControllaDati: a year difference below this value marks the
-        /// holder as a minor.
+        /// Used as an age threshold in ControllaDati: a holder younger than this many years is
+        /// marked as a minor.
         /// </summary>
         private const int posizioneDicitura = 18;
 
@@ -508,7 +508,7 @@ namespace Dichiarazioni2014.Front_End
 
             // validazione Minore o rapp legale
             if (FlagModello == 1 && FlagIndennita == 1)
-                IsMinore = (DateTime.Today.Year - DataNascita.Year) < posizioneDicitura;
+                IsMinore = DataNascita.Date.AddYears(posizioneDicitura) > DateTime.Today;
             else if (FlagModello == 1 && FlagIndennita == 2)
                 IsMinore = true;
 
