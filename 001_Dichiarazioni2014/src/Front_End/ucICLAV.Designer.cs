@@ -664,6 +664,7 @@ namespace Dichiarazioni2014.Front_End
         public void CheckSovrapposizionePeriodi2012()
         {
             IsElencoPeriodiErrato = false;
+            IsElencoPeriodiSovrapposti = false;
             ucAttLavICLAV2014 key;
             ucAttLavICLAV2014 key1;
             foreach (System.Collections.DictionaryEntry elemento in _listaPeriodiGlobale)
@@ -676,6 +677,7 @@ namespace Dichiarazioni2014.Front_End
                     return;
                 }
 
+                key.BackColor = System.Drawing.Color.Gainsboro;
                 foreach (System.Collections.DictionaryEntry elemento1 in _listaPeriodiGlobale)
                 {
                     key1 = (ucAttLavICLAV2014)elemento1.Value;
@@ -688,15 +690,10 @@ namespace Dichiarazioni2014.Front_End
                     }
                     else
                     {
-                        key.BackColor = System.Drawing.Color.Gainsboro;
                         if (key.DataAl.Value >= key1.DataDal.Value && key.DataAl.Value <= key1.DataAl.Value)
                         {
                             key.BackColor = System.Drawing.Color.RosyBrown;
                             IsElencoPeriodiSovrapposti = true;
-                        }
-                        else
-                        {
-                            key.BackColor = System.Drawing.Color.Gainsboro;
                         }
                     }
                 }
