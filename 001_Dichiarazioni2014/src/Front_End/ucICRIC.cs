@@ -418,11 +418,11 @@ namespace Dichiarazioni2014.Front_End
             // year. For example, base 2024 gives the headings "● Anno 2023" and "● Anno 2024".
             this.ucAnnoICRICPrecedente.DicituraIntestazioneAnno = "● Anno " + Convert.ToString(_annoEmissioneBase - 1);
             this.ucAnnoICRICPrecedente.Anno = _annoEmissioneBase - 1;
-            this.ucAnnoICRICPrecedente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_ATTUALE);
+            this.ucAnnoICRICPrecedente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_PRECEDENTE);
             this.ucAnnoICRICPrecedente.AnnoPeriodo = ucAnnoICRICPrecedente.Anno;
             this.ucAnnoICRICCorrente.DicituraIntestazioneAnno = "● Anno " + Convert.ToString(_annoEmissioneBase);
             this.ucAnnoICRICCorrente.Anno = _annoEmissioneBase;
-            this.ucAnnoICRICCorrente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_PRECEDENTE);
+            this.ucAnnoICRICCorrente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_ATTUALE);
             this.ucAnnoICRICCorrente.AnnoPeriodo = ucAnnoICRICCorrente.Anno;
         }
         #endregion
@@ -685,7 +685,8 @@ namespace Dichiarazioni2014.Front_End
             this.AnnoPrecedente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_PRECEDENTE);
             this.AnnoCorrente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_ATTUALE);
             //imposto in base alla dicitura di sessione
-            int annoCF = int.Parse(stringone.CodiceFiscale.Substring(6,2));
+            int annoCF;
+            int.TryParse(stringone.CodiceFiscale.Substring(6,2), out annoCF);
 
             FlagIndennita = stringone.Flagindennita;
             AnnoEmissione = stringone.AnnoEmissione;
