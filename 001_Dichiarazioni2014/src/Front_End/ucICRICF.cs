@@ -634,8 +634,10 @@ namespace Dichiarazioni2014.Front_End
                 CheckBox cheackerFrequenza = null;
                 if (chkFrequenza.Checked == false)
                 {
-                    // Unchecking is always accepted and only hides the matching panel.
-                    ModificaVisibilitaPannello(datiFrequenza, false);
+                    // Unchecking is always accepted and only hides the matching panel. The shared
+                    // upper-secondary panel stays visible while another of its boxes is checked.
+                    if (datiFrequenza != ucScuolaSecondoGrado || !(chkScuolaSecondoGrado1.Checked || chkScuolaSecondoGrado2.Checked || chkScuolaSecondoGrado3.Checked))
+                        ModificaVisibilitaPannello(datiFrequenza, false);
                 }
                 else
                 {
