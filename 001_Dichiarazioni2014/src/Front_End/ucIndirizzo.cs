@@ -261,8 +261,9 @@ namespace Dichiarazioni2014.Front_End
         {
             get
             {
-                // Unlike the other getters this has no try, so it throws when no municipality is
-                // selected.
+                // Like the other getters, no selection yields an empty string.
+                if (cmbComune.SelectedItem == null)
+                    return string.Empty;
                 return ((DataRowView)cmbComune.SelectedItem).Row.ItemArray[1].ToString();
             }
         }
