@@ -96,9 +96,9 @@ namespace Dichiarazioni2014.Front_End
             {
                 // When the container allows start and end to coincide, a one-day range (DataDal ==
                 // DataAl) is valid; otherwise the start must be strictly earlier.
-                // DateTimePicker.Value carries the time of day too, so two pickers on the same
-                // date can still differ.
-                if (ConsentiSovrapposizioneDataInizioFine && this.DataDal.Value > this.DataAl.Value || !ConsentiSovrapposizioneDataInizioFine && this.DataDal.Value >= this.DataAl.Value)
+                // DateTimePicker.Value carries the time of day too, so only the date parts are
+                // compared.
+                if (ConsentiSovrapposizioneDataInizioFine && this.DataDal.Value.Date > this.DataAl.Value.Date || !ConsentiSovrapposizioneDataInizioFine && this.DataDal.Value.Date >= this.DataAl.Value.Date)
                 {
                     return false;
                 }
