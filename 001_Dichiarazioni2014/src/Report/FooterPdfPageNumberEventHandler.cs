@@ -51,8 +51,6 @@ namespace Dichiarazioni2014.Report
         {
             base.OnEndPage(writer, document);
 
-            int Cols = 2;
-
             // This is the number of the page being finished, used for the "n" in the footer.
             int intPageNumber = writer.PageNumber;
             String text = "";
@@ -80,8 +78,6 @@ namespace Dichiarazioni2014.Report
             // total-count template to the right of the text.
             float len = bf.GetWidthPoint(text, 8);
 
-            text += Cols.ToString();
-
             Rectangle pageSize = document.PageSize;
 
             cb.SetRGBColorFill(0, 0, 0);
@@ -90,7 +86,7 @@ namespace Dichiarazioni2014.Report
             cb.SetTextMatrix(pageSize.GetRight(230), pageSize.GetTop(30));
             cb.ShowText(text);
             cb.EndText();
-            cb.AddTemplate(template, pageSize.GetRight(150) + len, pageSize.GetTop(30));
+            cb.AddTemplate(template, pageSize.GetRight(230) + len, pageSize.GetTop(30));
         }
 
         public override void OnCloseDocument(PdfWriter writer, Document document)
