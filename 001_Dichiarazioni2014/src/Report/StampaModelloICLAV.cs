@@ -259,8 +259,9 @@ namespace Dichiarazioni2014.Report
                
                 ScriviFooter(Fornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + soggettoPresentazione, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Errore durante la generazione della stampa del modello ICLAV:\n" + ex.Message + "\nIl documento potrebbe essere incompleto.", "Stampa Modello ICLAV", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
