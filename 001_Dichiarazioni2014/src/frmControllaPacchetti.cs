@@ -74,6 +74,11 @@ namespace Dichiarazioni2014
                 pathDirPacchettiDaControllareXML = fbd.SelectedPath;
                 lblDefaultPath.Text = pathDirPacchettiDaControllareXML.ToString();
 
+                pathDirPacchettiEsito = pathDirPacchettiDaControllareXML + "\\Controllo\\Esito\\";
+                pathDirFileValidati = pathDirPacchettiDaControllareXML + "\\Controllo\\Elab\\";
+                pathDirFileNonValidati = pathDirPacchettiDaControllareXML + "\\Controllo\\ElabConErrori\\";
+                pathDirFileGenerati = pathDirPacchettiDaControllareXML + "\\Controllo\\Trasm\\";
+
                 caricaElencoPacchetti();
             }
 
@@ -167,6 +172,10 @@ namespace Dichiarazioni2014
             catch ( Exception ex )
             {
                 MessageBox.Show( "Si è verificato il seguente errore: " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error );
+
+                btnControlla.Enabled = true;
+                btnAggiornaElenco.Enabled = true;
+                progrBar.Visible = false;
             }
             finally
             {
