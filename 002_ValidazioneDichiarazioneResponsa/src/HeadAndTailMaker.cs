@@ -178,8 +178,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                 byte[] dataOut = new byte[data.Length  - (headByte.Length + tailByte.Length)];
 
 
-                // If either the head or the tail does not match, dataOut stays all zeros but is
-                // still written with the stripped length.
+                // If either the head or the tail does not match, an InvalidDataException is
+                // thrown and the output file is not written.
                 bool checkHeaderTail = true;
 
                 for (int i = 0; i < headByte.Length; i++)
@@ -204,6 +204,10 @@ namespace ValidazioneDichiarazioneResponsabilita
                     {
                         dataOut[j] = data[m];
                     }
+                }
+                else
+                {
+                    throw new InvalidDataException("The input file does not start with the expected head or end with the expected tail.");
                 }
 
 
