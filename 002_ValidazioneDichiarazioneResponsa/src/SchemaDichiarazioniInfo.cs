@@ -22,13 +22,14 @@ namespace ValidazioneDichiarazioneResponsabilita
         }
 
         /// <summary>
-        /// Returns null when the node has no schema type, otherwise converts the data to the
-        /// requested CLR type through the schema datatype.
+        /// Returns null when the node has no schema type or its type is not simple, otherwise converts
+        /// the data to the requested CLR type through the schema datatype.
         /// </summary>
         public static System.Object GetTypedData (XmlReader reader, System.Object data, System.Type dataType) 
 
         {
-            if (reader.SchemaInfo.SchemaType == null)
+            if ((reader.SchemaInfo.SchemaType == null) ||
+                (reader.SchemaInfo.SchemaType.Datatype == null))
                 return null;
             else
                 return reader.SchemaInfo.SchemaType.Datatype.ChangeType(data, dataType);
