@@ -29,12 +29,13 @@ namespace ValidazioneDichiarazioneResponsabilita
 				Verificatore.DataNascitaSessoDaCodiceFiscale(dichiarazione.Element("Anagrafica").Element("PresentataDa").Value.Trim(), ref periodo, ref sesso);
 				// The birth date derived from the tax code is passed as yyyyMMdd, taking the end
 				// of the returned period and zero-padding month and day to two digits; for example
-				// 1980-3-7 becomes "19800307". A mismatch only adds a warning, so the declaration
-				// stays non-blocking.
+				// 1980-3-7 becomes "19800307". A mismatch only adds a warning, which does not
+				// lower a blocking status already set.
 				if (Verificatore.CodiceFiscaleCongruo(dichiarazione.Element("Anagrafica").Element("PresentataDa").Value.Trim(), dichiarazione.Element("Anagrafica").Element("CognomeSoggPresentazione").Value.Trim(), dichiarazione.Element("Anagrafica").Element("NomeSoggPresentazione").Value.Trim(), periodo[1].Year + ("00" + periodo[1].Month).Substring(("00" + periodo[1].Month).Length - 2, 2) + ("00" + periodo[1].Day).Substring(("00" + periodo[1].Day).Length - 2, 2), "P", ref erroreCf) == false)
 				{
 					Utility.AggiungiErrore(chiaveDichiarazione, "Warning - " + erroreCf);
-					statoValidazione = Utility.StatoValidazione.ErroriNonBloccanti;
+					if (statoValidazione != Utility.StatoValidazione.ErroriBloccanti)
+						statoValidazione = Utility.StatoValidazione.ErroriNonBloccanti;
 					this.flagPresenzaErroriNonBloccanti = true;
 				}
 				#region TipoSoggPresentazione
