@@ -746,8 +746,8 @@ namespace ValidazioneDichiarazioneResponsabilita
             int date = int.Parse(codicefiscale.Substring(6, 2));
             string anno1 = string.Empty;
             string anno2 = string.Empty;
-            //se la data è compresa tra '0' e '13' l'anno può essere nel 1900 o nel 2000.
-            if (date >= 0 && date <= 13)
+            //se la data non supera le ultime due cifre dell'anno corrente l'anno può essere nel 1900 o nel 2000.
+            if (date >= 0 && date <= DateTime.Now.Year % 100)
             {
                 //vengono prese per l'anno le ultime due cifre del codice fiscale precedute da 19 o da 20
                 anno1 = "19" + codicefiscale.Substring(6, 2);
