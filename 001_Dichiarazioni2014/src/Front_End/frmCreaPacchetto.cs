@@ -278,7 +278,7 @@ namespace Dichiarazioni2014.Front_End
                         panDichiarazione.Controls.Add(iclav);
                         gestione.GetDatiDichiarazioneICLAV(stringone, ref anagrafica, ref iclav, progressivo);
                         iclav.DataNascitaTitolare = anagrafica.DataNascita;
-                        anagrafica.IsMinore = (DateTime.Today.Year - anagrafica.DataNascita.Year) < 18;
+                        anagrafica.IsMinore = anagrafica.DataNascita.Date.AddYears(18) > DateTime.Today;
                         break;
 
                     case ModelliDichiarazione.DICHIARAZIONE_ICRIC:
@@ -303,7 +303,7 @@ namespace Dichiarazioni2014.Front_End
                             gestione.GetDatiDichiarazioneICRIC(stringone, anagrafica, icric, progressivo);
                             icric.SetControl(stringone);
                             icric.DataNascitaTitolare = anagrafica.DataNascita;
-                            anagrafica.IsMinore = (DateTime.Today.Year - anagrafica.DataNascita.Year) < 18;
+                            anagrafica.IsMinore = anagrafica.DataNascita.Date.AddYears(18) > DateTime.Today;
                         }
                         break;
 
@@ -313,7 +313,7 @@ namespace Dichiarazioni2014.Front_End
                         panDichiarazione.Controls.Add(accasps);
                         accasps.SetAnagrafica(anagrafica);
                         gestione.GetDatiDichiarazioneACCASPS(stringone, ref anagrafica, ref accasps, progressivo);
-                        anagrafica.IsMinore = (DateTime.Today.Year - anagrafica.DataNascita.Year) < 18;
+                        anagrafica.IsMinore = anagrafica.DataNascita.Date.AddYears(18) > DateTime.Today;
                         break;
                 }
 

@@ -70,9 +70,8 @@ namespace Dichiarazioni2014.Front_End
         {
             this.dicIclav.SezioneWizard = this.schedaCorrente;
             this.dicIclav.DataNascitaTitolare = this.ucAnagraficaDichiarazione.DataNascita;
-            // Age is taken from calendar years only. For example, someone born 31/12/2000 counts
-            // as 18 anywhere in 2018, so they are not a minor from 1 January 2018.
-            this.ucAnagraficaDichiarazione.IsMinore = (DateTime.Today.Year - this.ucAnagraficaDichiarazione.DataNascita.Year) < 18;
+            // The holder counts as a minor until the day of the 18th birthday.
+            this.ucAnagraficaDichiarazione.IsMinore = this.ucAnagraficaDichiarazione.DataNascita.Date.AddYears(18) > DateTime.Today;
         }
 
         private void btnAnnulla_Click(object sender, EventArgs e)
