@@ -337,9 +337,10 @@ namespace Dichiarazioni2014.Front_End
             {
                 // With overlap allowed, a period may start and end on the same day; otherwise the
                 // start must be strictly before the end. Example: 1 March to 1 March is valid only
-                // when overlap is allowed.
-                if ((ConsentiSovrapposizioneDataInizioFine && DataDal.Value > DataAl.Value)
-                    || (!ConsentiSovrapposizioneDataInizioFine && DataDal.Value >= DataAl.Value))
+                // when overlap is allowed. Only the date parts are compared, as the pickers also
+                // keep a time of day.
+                if ((ConsentiSovrapposizioneDataInizioFine && DataDal.Value.Date > DataAl.Value.Date)
+                    || (!ConsentiSovrapposizioneDataInizioFine && DataDal.Value.Date >= DataAl.Value.Date))
                 {
                     return false;
                 }
