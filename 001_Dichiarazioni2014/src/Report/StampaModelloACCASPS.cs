@@ -466,8 +466,9 @@ namespace Dichiarazioni2014.Report
                 ScriviFooter(tipo.GetTipoFornitore(Settings.Default.TipoUtente) + " " + nomeCompleto, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref oDoc);
                 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Errore durante la generazione della stampa del modello ACCASPS:\n" + ex.Message + "\nIl documento potrebbe essere incompleto.", "Stampa Modello ACCASPS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {

@@ -262,8 +262,9 @@ namespace Dichiarazioni2014.Report
                     , Anagrafica.SoggettoPresentazione, ref doc);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Errore durante la generazione della stampa del modello ICRIC:\n" + ex.Message + "\nIl documento potrebbe essere incompleto.", "Stampa Modello ICRIC", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {

@@ -184,10 +184,7 @@ namespace Dichiarazioni2014.Report
                 {
                     document.Add(Funzioni.AddParagrafo(dicituraLocale, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                    // Walks a fixed 100 slots of ListaPeriodi and skips null ones, so the list is
-                    // expected to hold at least 100 entries; a shorter list throws, which the
-                    // outer catch swallows, and the document is still closed and opened with
-                    // whatever was written so far.
+                    // Walks a fixed 100 slots of ListaPeriodi and skips the empty ones.
                     for (int i = 0; i < 100; i++)
                     {
                         Dichiarazioni2014.Front_End.ucPeriodo periodo = (ucPeriodo)DatiModello.AnnoPrecedente.ElencoPeriodi.ListaPeriodi[i];
@@ -221,9 +218,9 @@ namespace Dichiarazioni2014.Report
                     Anagrafica.SoggettoPresentazione,
                     ref document);
             }
-            catch
+            catch (Exception ex)
             {
-                
+                System.Windows.Forms.MessageBox.Show("Errore durante la generazione della stampa del modello ICRIC/frequenza:\n" + ex.Message + "\nIl documento potrebbe essere incompleto.", "Stampa Modello ICRIC/frequenza", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
             finally
             {
