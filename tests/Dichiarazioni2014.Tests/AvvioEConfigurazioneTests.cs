@@ -266,6 +266,7 @@ namespace Dichiarazioni2014.Tests
 
         [Theory]
         [InlineData("RSSMRA50A01H501X", "ROSSI", "MARIO", 1, "Il valore immesso per 'Codice fiscale' non è valido.")]
+        [InlineData("RSSMRA50A01H5-1O", "ROSSI", "MARIO", 1, "Il valore immesso per 'Codice fiscale' non è valido.")]
         [InlineData("RSSMRA50A01H501O", " ", "MARIO", 1, "Il campo cognome non può avere valore nullo.")]
         [InlineData("RSSMRA50A01H501O", "VERDI", "MARIO", 1, "cognome non valido")]
         [InlineData("RSSMRA50A01H501O", "ROSSI", "MARIO", 2, "data di nascita non valida")]

@@ -105,14 +105,25 @@ namespace Dichiarazioni2014.Tests
             return host;
         }
 
-        /// <summary>Past stays in the current year: fee paid by the SSN (Jan–Mar) and by the person (Apr–Jun).</summary>
+        /// <summary>
+        /// Past stays in the current year: fee paid by the SSN (Jan–Mar) and by the person (Apr–Jun);
+        /// then a stay paid by the SSN from 1/7 to 30/9 and one paid by the person from 1/10 to 30/11.
+        /// </summary>
         private static void Ricoveri(ucACCASPS acc)
         {
             ucAnnoACCASCorrente corrente = acc.AnnoASCorrente;
-            acc.AnnoASPrecedente.IsNoRicovero = corrente.IsNoRicovero = true;
+            acc.AnnoASPrecedente.IsNoRicovero = true;
             corrente.IsRicoveratoRettaStatale = corrente.IsRicoveratoRettaACarico = true;
             Aggiungi(corrente.ElencoIstitutiRettaStatale, "ISTITUTO SAN LUCA", 0m, new DateTime(corrente.Anno, 1, 1), new DateTime(corrente.Anno, 3, 31));
             Aggiungi(corrente.ElencoIstitutiRettaACarico, "CASA SERENA", 1200.50m, new DateTime(corrente.Anno, 4, 1), new DateTime(corrente.Anno, 6, 30));
+            corrente.IsRicoveroRettaStatale = corrente.IsRicoveroRettaACarico = true;
+            corrente.IndirizzoRettaStatale = "ISTITUTO SAN LUCA";
+            corrente.RettaStatalePeriodoDal = new DateTime(corrente.Anno, 7, 1);
+            corrente.RettaStatalePeriodoAl = new DateTime(corrente.Anno, 9, 30);
+            corrente.IndirizzoRettaACarico = "CASA SERENA";
+            corrente.RettaACaricoPeriodoDal = new DateTime(corrente.Anno, 10, 1);
+            corrente.RettaACaricoPeriodoAl = new DateTime(corrente.Anno, 11, 30);
+            corrente.RettaACarico = 900m;
         }
 
         /// <summary>The three wizard steps as the form checks them; throws with the messages on any error.</summary>
@@ -168,8 +179,11 @@ namespace Dichiarazioni2014.Tests
                     Assert.Equal(new[] { "AL", "TIRANA", "10001", "TI", "RRUGA KAVAJES 1" }, new[] { stato.SiglaStato, stato.Citta, stato.Cap, stato.Provincia, stato.Indirizzo });
                     ucPeriodo periodo = (ucPeriodo)stato.ElencoPeriodi.ListaPeriodi[0];
                     Assert.Equal(new DateTime(2013, 12, 31), periodo.DataAl.Value.Date);
-                    Assert.True(acc.AnnoASPrecedente.IsNoRicovero && acc.AnnoASCorrente.IsNoRicovero);
+                    Assert.True(acc.AnnoASPrecedente.IsNoRicovero && !acc.AnnoASCorrente.IsNoRicovero);
                     Assert.True(acc.AnnoASCorrente.IsRicoveratoRettaStatale && acc.AnnoASCorrente.IsRicoveratoRettaACarico);
+                    Assert.Equal(new[] { new DateTime(2013, 7, 1), new DateTime(2013, 9, 30), new DateTime(2013, 10, 1), new DateTime(2013, 11, 30) },
+                        new[] { acc.AnnoASCorrente.RettaStatalePeriodoDal.Date, acc.AnnoASCorrente.RettaStatalePeriodoAl.Date,
+                                acc.AnnoASCorrente.RettaACaricoPeriodoDal.Date, acc.AnnoASCorrente.RettaACaricoPeriodoAl.Date });
                     Assert.Equal(new[] { "ISTITUTO SAN LUCA/0.00" }, Nomi(acc.AnnoASCorrente.ElencoIstitutiRettaStatale));
                     Assert.Equal(new[] { "CASA SERENA/1200.50" }, Nomi(acc.AnnoASCorrente.ElencoIstitutiRettaACarico));
                     Controlla(anagrafica, acc);

@@ -52,7 +52,7 @@ namespace Dichiarazioni2014.Tests
             m.SetControl(s);
             m.SezioneWizard = scheda;
             m.DataNascitaTitolare = a.DataNascita;
-            a.IsMinore = DateTime.Today.Year - a.DataNascita.Year < 18;
+            a.IsMinore = a.DataNascita.Date.AddYears(18) > DateTime.Today;
             m.Sede = a.Sede;
             m.Certificato = a.Certificato;
         }
@@ -241,6 +241,23 @@ namespace Dichiarazioni2014.Tests
                         case "Telefono": a.ContattiDichiarante.Telefono = ""; break;
                     }
                     Assert.Equal(messaggio, Errori(s, a, m, 0));
+                }
+            }
+        }
+
+        /// <summary>A holder who turns 18 later this year is still a minor when tab 0 is checked.</summary>
+        [Fact]
+        public void DatiAnagrafici_DiciottoAnniNonAncoraCompiuti_Minore()
+        {
+            using (new BaseDatiDiProva())
+            {
+                Stringone s = S(Stringa);
+                using (Form host = Crea(s, out ucAnagrafica a, out ucICRIC m))
+                {
+                    Compila(s, a, m);
+                    a.DataNascita = DateTime.Today.AddYears(-18).AddDays(1);
+                    Errori(s, a, m, 0);
+                    Assert.True(a.IsMinore);
                 }
             }
         }

@@ -46,6 +46,14 @@ namespace Dichiarazioni2014.Tests
             Assert.Equal("Valido", new ValidatoreDichiarazioni(cartella).ValidaSingoloFile(f));
         }
 
+        [Fact]
+        public void ValidaSingoloFile_TitolareNatoNel2015_Valido()
+        {
+            string f = Scrivi(PacchettiDiProva.Iclav("RSSMRA50A01H501O", "RSSMRA15A01H501G", "G31200T", "G31200V", "19500101", "20150101"));
+
+            Assert.Equal("Valido", new ValidatoreDichiarazioni(cartella).ValidaSingoloFile(f));
+        }
+
         [Theory]
         [InlineData("<Categoria>044</Categoria>", "<Categoria>077</Categoria>", "M70")]                                   // semantica
         [InlineData("<DataNascita>19500101</DataNascita>", "<DataNascita>195001011</DataNascita>", "A46  | Data Nascita del Titolare formalmente non valida")] // solo il pattern dello schema (la semantica legge 8 cifre)
