@@ -54,8 +54,6 @@ namespace Dichiarazioni2014.Front_End
                 // above, it renames the pensione sociale page.
                 tabAccasPs.TabPages[TAB_DATIANAGRAFICI].Text = "Soggiorno/ Residenza";
             } else if (stringone.AssegnoSociale == 1) {
-                int annoNascita;
-                Int32.TryParse(stringone.CodiceFiscale.Substring(6, 2), out annoNascita);
                 TipoAcc = TIPO_ACC.PENSIONESOCIALE;
             }
 

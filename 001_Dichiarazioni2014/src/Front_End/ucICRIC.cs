@@ -685,9 +685,6 @@ namespace Dichiarazioni2014.Front_End
             this.AnnoPrecedente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_PRECEDENTE);
             this.AnnoCorrente.FlagAnno = (int)(Enumeratori.FlagAnno.ANNO_ATTUALE);
             //imposto in base alla dicitura di sessione
-            int annoCF;
-            int.TryParse(stringone.CodiceFiscale.Substring(6,2), out annoCF);
-
             FlagIndennita = stringone.Flagindennita;
             AnnoEmissione = stringone.AnnoEmissione;
             //Se io voglio mettere accessibile la possibilità di scelta sono costretto a fare un metodo
