@@ -17,7 +17,7 @@ namespace Dichiarazioni2014.Front_End
         /// Used as an age threshold in ControllaDati: a holder younger than this many years is
         /// marked as a minor.
         /// </summary>
-        private const int posizioneDicitura = 18;
+        private const int MaggioreEta = 18;
 
         public int SezioneWizard;
         public int FlagModello = 0;
@@ -508,7 +508,7 @@ namespace Dichiarazioni2014.Front_End
 
             // validazione Minore o rapp legale
             if (FlagModello == 1 && FlagIndennita == 1)
-                IsMinore = DataNascita.Date.AddYears(posizioneDicitura) > DateTime.Today;
+                IsMinore = DataNascita.Date.AddYears(MaggioreEta) > DateTime.Today;
             else if (FlagModello == 1 && FlagIndennita == 2)
                 IsMinore = true;
 
