@@ -10,7 +10,7 @@ using Xunit;
 namespace Dichiarazioni2014.Tests
 {
     /// <summary>
-    /// A fresh database made from 001_Dichiarazioni2014/Database/Dichiarazioni2014.sql in a temporary
+    /// A fresh database made from Dichiarazioni2014/Database/Dichiarazioni2014.sql in a temporary
     /// folder; Settings.Default.PathDB and Program.PercorsoDB point to it while it lives, and the
     /// program's other folders (PDF, Icone with the logos, LogErrori, packages) are made under it. Tests that use it belong to the
     /// collection <see cref="Collezione"/>, so they do not change PathDB under each other.
@@ -49,7 +49,7 @@ namespace Dichiarazioni2014.Tests
         {
             for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
             {
-                string f = Path.Combine(d.FullName, "001_Dichiarazioni2014", "Database", "Dichiarazioni2014.sql");
+                string f = Path.Combine(d.FullName, "Dichiarazioni2014", "Database", "Dichiarazioni2014.sql");
                 if (File.Exists(f)) return f;
             }
             throw new FileNotFoundException("Dichiarazioni2014.sql non trovato");
