@@ -34,12 +34,11 @@ namespace Dichiarazioni2014
             get
             {
                 string messages = "";
-                for (int x = 0; x <= ErrorLog.Count - 1; x++)
+                // Errors and warnings draw keys from the same counter, so the keys of one log can
+                // skip numbers; reading them in ascending order gives the entries in logged order.
+                foreach (int chiave in ErrorLog.Keys.Cast<int>().OrderBy(k => k))
                 {
-                    // Keys start at 351 and rise by one per stored message, so reading keys 351 to
-                    // 351+Count-1 returns every entry in the order it was logged. This holds only
-                    // while ValidaXmlDichiarazione resets progLogs to 351 together with a new log.
-                    messages += ErrorLog[351 + x].ToString() + "\n";
+                    messages += ErrorLog[chiave].ToString() + "\n";
                 }
                 return messages;
             }
@@ -51,13 +50,9 @@ namespace Dichiarazioni2014
             get
             {
                 string messages = "";
-                for (int x = 0; x <= WarningLog.Count - 1; x++)
+                foreach (int chiave in WarningLog.Keys.Cast<int>().OrderBy(k => k))
                 {
-                    // Errors and warnings draw keys from the same counter, so warning keys can
-                    // skip numbers. For example, if an error takes 351 and a warning takes 352,
-                    // this loop looks up 351 in WarningLog and finds nothing, and ToString on that
-                    // missing entry throws.
-                    messages += WarningLog[351 + x].ToString() + "\n";
+                    messages += WarningLog[chiave].ToString() + "\n";
                 }
                 return messages;
             }
@@ -69,8 +64,7 @@ namespace Dichiarazioni2014
         {
             ValidatoreXsd.ErrorLog = new Hashtable();
             ValidatoreXsd.WarningLog = new Hashtable();
-            // The counter restarts here so that key 351 is always the first entry of both fresh
-            // logs, which ErrorMessage and WarningMessage depend on.
+            // The counter restarts here with the two fresh logs.
             ValidatoreXsd.progLogs = 351;
 
             // Load the XmlSchemaSet.
@@ -88,10 +82,8 @@ namespace Dichiarazioni2014
             // problem is passed to ValidationCallBack and reading continues to the end.
             settings.ValidationEventHandler += ValidationCallBack;
 
-            // ASCIIEncoding turns every character above 127 into '?', so accented Italian letters
-            // reach the reader as '?'. The UTF8 decode that follows gives back those same
-            // pure-ASCII bytes unchanged.
-            ASCIIEncoding enc = new ASCIIEncoding();
+            // The UTF8 round trip gives the text back unchanged, accented letters included.
+            UTF8Encoding enc = new UTF8Encoding();
             byte[] encdata = enc.GetBytes(xml);
             xml = Encoding.UTF8.GetString(encdata);
 

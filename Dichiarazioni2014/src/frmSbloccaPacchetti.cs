@@ -335,7 +335,7 @@ namespace Dichiarazioni2014
 
                         // Keys are stored trimmed. The list shows the whole trimmed line once for
                         // each new key, so the count label matches the number of entries.
-                        if (!listaMatricole.Contains(matricola))
+                        if (!listaMatricole.Contains(key))
                         {
                             listaMatricole.Add(key, "");
                             lstListaDichiarazioni.Items.Add(linea.Trim());
@@ -348,6 +348,9 @@ namespace Dichiarazioni2014
             catch(Exception e)
             {
                 string taccia = e.StackTrace;
+                // A package read only in part is not unlocked.
+                listaMatricole.Clear();
+                MessageBox.Show("Si è verificato il seguente errore: " + e.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -383,6 +386,7 @@ namespace Dichiarazioni2014
             // Reset so an earlier package's results cannot be unlocked against a newly chosen
             // path.
             btnApriPacchetto.Enabled = false;
+            btnSbloccaPacchetto.Enabled = false;
 
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "M3C file (*.M3C;*.inps)|*.M3C;*.inps|All files (*.*)|*.*";
@@ -497,6 +501,7 @@ namespace Dichiarazioni2014
                     {
                         transaction.Rollback();    // Rollback the transaction.
                     }
+                    MessageBox.Show("Si è verificato il seguente errore: " + erroreSqlServerCe, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {

@@ -140,8 +140,8 @@ namespace Dichiarazioni2014.Front_End {
                 // the text is looked up as a code and the municipality name is returned. Text that
                 // does not parse, or is too short, lands in the catch and is returned upper-cased
                 // as typed.
-                string codice = this.cmbComune.Text.Substring(1, 3);
                 try {
+                    string codice = this.cmbComune.Text.Substring(1, 3);
                     Convert.ToInt32(codice);
                     StatiComuniProvincie statiComuni = new StatiComuniProvincie();
                     DataTable comune = statiComuni.GetComune(this.cmbComune.Text);
@@ -366,11 +366,12 @@ namespace Dichiarazioni2014.Front_End {
         /// <summary>
         /// The order matters. The state is set before the province and birthplace, because the
         /// LuogoNascita setter writes to the combo or the text box depending on the state. It also
-        /// needs the province to have loaded the municipality list first. The stored CF and VAT
-        /// values are copied before the combo index, so the swap in the index handler moves the
-        /// right text.
+        /// needs the province to have loaded the municipality list first. The combo index is set
+        /// first, so the swap in the index handler moves only this control's old text, and the
+        /// stored CF and VAT values and the text are then copied over it.
         /// </summary>
         public void AssegnaValori(ucDatiAnagrafici datiAnagrafici) {
+            this.IndiceComboCodFisPartitaIva = datiAnagrafici.IndiceComboCodFisPartitaIva;
             this._codiceFiscale = datiAnagrafici._codiceFiscale;
             this._partitaIva = datiAnagrafici._partitaIva;
             this.CodiceFiscale = datiAnagrafici.CodiceFiscale;
@@ -382,7 +383,6 @@ namespace Dichiarazioni2014.Front_End {
             this.ProvinciaNascita = datiAnagrafici.ProvinciaNascita;
             this.LuogoNascita = datiAnagrafici.LuogoNascita;
             this.IsPartitaIva = datiAnagrafici.IsPartitaIva;
-            this.IndiceComboCodFisPartitaIva = datiAnagrafici.IndiceComboCodFisPartitaIva;
             this.Titolo = datiAnagrafici.Titolo;
             this.MostraDatiNascita = datiAnagrafici.MostraDatiNascita;
         }

@@ -141,10 +141,9 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                     while (reader.Read())
                     {
-                        // GetAppInfoErrore is called only when it returned empty for this node, so
                         // appInfoErrore ends up with the last non-empty value found at an end
                         // element and is otherwise left as it was.
-                        if (String.IsNullOrEmpty(SchemaDichiarazioniInfo.GetAppInfoErrore(reader)) && reader.NodeType == XmlNodeType.EndElement)
+                        if (!String.IsNullOrEmpty(SchemaDichiarazioniInfo.GetAppInfoErrore(reader)) && reader.NodeType == XmlNodeType.EndElement)
                         {
                             appInfoErrore = SchemaDichiarazioniInfo.GetAppInfoErrore(reader);
                             if (!String.IsNullOrEmpty(appInfoErrore)) appInfoErrore = appInfoErrore.Trim();
@@ -377,7 +376,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                 reader = XmlReader.Create(fullFileName, settings);                
                 isRead = true;
                 while (reader.Read()) {
-                    if (String.IsNullOrEmpty(SchemaDichiarazioniInfo.GetAppInfoErrore(reader)) && reader.NodeType == XmlNodeType.EndElement) {
+                    if (!String.IsNullOrEmpty(SchemaDichiarazioniInfo.GetAppInfoErrore(reader)) && reader.NodeType == XmlNodeType.EndElement) {
                         appInfoErrore = SchemaDichiarazioniInfo.GetAppInfoErrore(reader);
                         if (!String.IsNullOrEmpty(appInfoErrore)) appInfoErrore = appInfoErrore.Trim();
                     }                        
@@ -542,15 +541,15 @@ namespace ValidazioneDichiarazioneResponsabilita
         public Boolean ValidaXMLStream(String xml) 
         {
             erroreValidazione = string.Empty;
-            // ASCII encoding turns every non-ASCII character into '?', so the text that is
-            // validated can differ from the input.
-            ASCIIEncoding utf8 = new ASCIIEncoding();
+            // Each call starts from a valid state, with no key and no notifications.
+            statoValidazione = Utility.StatoValidazione.Valido;
+            chiaveDichiarazione = String.Empty;
+            Utility.ListaNotificheValidazione = new Hashtable();
+            UTF8Encoding utf8 = new UTF8Encoding();
             Byte[] utf8Bytes = utf8.GetBytes(xml);
             xml = System.Text.Encoding.UTF8.GetString(utf8Bytes);
             reader = XmlReader.Create(new StringReader(xml), settings);
             while(reader.Read());
-            // statoValidazione is not reset here, so the result also depends on the state left by
-            // the previous validation.
             return statoValidazione == Utility.StatoValidazione.Valido;
         }
 
@@ -581,11 +580,12 @@ namespace ValidazioneDichiarazioneResponsabilita
                 File.Delete(fullPacchZip);
             }
             catch (Exception ex) {
-                // A packaging error overwrites the report file, but the caller then writes the
-                // success report over it.
+                // A packaging error overwrites the report file and goes on to the caller, which
+                // reports the file as not processed instead of writing the success report.
                 StreamWriter sw = new StreamWriter(responseFileName);
                 sw.Write(ex.Message);                
                 sw.Close();
+                throw;
             }
         }
 

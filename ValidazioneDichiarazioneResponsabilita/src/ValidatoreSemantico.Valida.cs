@@ -1966,12 +1966,12 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     flagPresenzaErroriBloccanti = true;
                                     
                                 }
-                                else if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante") != null)
+                                else
                                 {
-                                    if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito").Value.ToString() == "1")
-                                        luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoItalia");
+                                    if (rappresentanteLegale.Element("Residenza_RL").Element("CodRecapito").Value.ToString() == "1")
+                                        luogoRiferimento1 = rappresentanteLegale.Element("Residenza_RL").Element("LuogoItalia");
                                     else
-                                        luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
+                                        luogoRiferimento1 = rappresentanteLegale.Element("Residenza_RL").Element("LuogoEstero");
                                     Utility.VerificaRecapito(datoTxt, "M84  | Dati di Residenza del rappresentante legale nella frequenza didattica mancanti od incompleti", rappresentanteLegale.Element("Residenza_RL").Element("CodRecapito"), rappresentanteLegale.Element("Residenza_RL").Element("Indirizzo"), luogoRiferimento1, rappresentanteLegale.Element("Residenza_RL").Element("Provincia"), rappresentanteLegale.Element("Residenza_RL").Element("CAP"), false, ref statoValidazione);
                                     flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                 }
@@ -2269,12 +2269,12 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             flagPresenzaErroriBloccanti = true;
                                                             
                                                         }
-                                                        else if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante") != null)
+                                                        else
                                                         {
-                                                            if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito").Value.ToString() == "1")
-                                                                luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoItalia");
+                                                            if (strutture.Element("Sede").Element("CodRecapito").Value.ToString() == "1")
+                                                                luogoRiferimento1 = strutture.Element("Sede").Element("LuogoItalia");
                                                             else
-                                                                luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
+                                                                luogoRiferimento1 = strutture.Element("Sede").Element("LuogoEstero");
 
                                                             Utility.VerificaRecapito(datoTxt, "M93  | Dati di Recapito della Struttura della Classe nella frequenza didattica mancanti od incompleti", strutture.Element("Sede").Element("CodRecapito"), strutture.Element("Sede").Element("Indirizzo"), luogoRiferimento1, strutture.Element("Sede").Element("Provincia"), strutture.Element("Sede").Element("CAP"), true, ref statoValidazione);
                                                             flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
@@ -2449,14 +2449,14 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     flagPresenzaErroriBloccanti = true;
                                                     
                                                 }
-                                                else if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante") != null)
+                                                else
                                                 {
-                                                    if (dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito").Value.ToString() == "1")
-                                                        luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoItalia");
+                                                    if (struttura.Element("Sede").Element("CodRecapito").Value.ToString() == "1")
+                                                        luogoRiferimento1 = struttura.Element("Sede").Element("LuogoItalia");
                                                     else
-                                                        luogoRiferimento1 = dichiarazione.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
+                                                        luogoRiferimento1 = struttura.Element("Sede").Element("LuogoEstero");
 
-                                                    Utility.VerificaRecapito(datoTxt, "M93  | Dati di Recapito della Struttura della Classe nella frequenza didattica mancanti od incompleti", struttura.Element("Sede").Element("CodRecapito"), struttura.Element("Sede").Element("Indirizzo"), luogoRiferimento1, struttura.Element("Sede").Element("Provincia"), struttura.Element("Sede").Element("CAP"), true, ref statoValidazione);
+                                                    Utility.VerificaRecapito(datoTxt, "M97  | Dati di Recapito della Struttura del Corso nella frequenza didattica mancanti od incompleti", struttura.Element("Sede").Element("CodRecapito"), struttura.Element("Sede").Element("Indirizzo"), luogoRiferimento1, struttura.Element("Sede").Element("Provincia"), struttura.Element("Sede").Element("CAP"), true, ref statoValidazione);
                                                     flagPresenzaErroriBloccanti |= statoValidazione == Utility.StatoValidazione.ErroriBloccanti;
                                                 }
                                             }

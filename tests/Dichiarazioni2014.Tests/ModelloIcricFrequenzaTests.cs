@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.BusinesLogicLayer;
@@ -198,6 +199,20 @@ namespace Dichiarazioni2014.Tests
 
                     string xml = new frmCreaPacchetto().GetXmlDichiarazione(s.FlagModello, a, s, m);
                     Assert.True(ValidatoreXsd.ValidaXmlDichiarazione(xml), ValidatoreXsd.ErrorMessage + "\n" + xml);
+
+                    // The validator checks each address with its own place: the parent's residence (M84),
+                    // the class's structure (M93) and the course's (M97); the package written here has all three.
+                    string cartella = Path.Combine(db.Cartella, "controllo"), f = Path.Combine(cartella, "pacchetto.xml");
+                    Directory.CreateDirectory(cartella);
+                    foreach (string[] caso in new[] { new[] { "", "M84|M93|M97" }, new[] { "Residenza_RL", "M84" }, new[] { "Struttura", "M93" }, new[] { "Strutture", "M97" } })
+                    {
+                        XDocument doc = XDocument.Parse(xml);
+                        if (caso[0] != "") doc.Descendants(caso[0]).First().Descendants("LuogoItalia").First().Remove();
+                        doc.Save(f);
+                        new ValidazioneDichiarazioneResponsabilita.ValidatoreDichiarazioni(cartella).ValidaSingoloFile(f);
+                        string esito = File.ReadAllText(Path.Combine(cartella, "Controllo", "Esito", "pacchetto.txt"));
+                        Assert.True(System.Text.RegularExpressions.Regex.IsMatch(esito, caso[1]) == (caso[0] != ""), caso[0] + ": " + esito);
+                    }
                 }
 
                 // "Elimina" of the form.

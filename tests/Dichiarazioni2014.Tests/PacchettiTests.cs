@@ -175,6 +175,113 @@ namespace Dichiarazioni2014.Tests
             }
         }
 
+        /// <summary>Una chiave ripetuta con spazi nel tag si elenca una volta e la lettura prosegue fino all'ultima.</summary>
+        [Fact]
+        public void SbloccaPacchetto_ChiaveRipetutaConSpazi_SbloccaTutteLeDichiarazioni()
+        {
+            using (var db = new BaseDatiDiProva())
+            {
+                db.Esegui(Riga(CF, 2, 0, 0, "T", 1) + Riga("RSSMRA60A01H501Q", 2, 0, 0, "Z", 1) + "UPDATE DICHIARAZIONE SET PACCHETTO = 'P1';");
+                string stringa = "<Stringa>" + DichiarazioniDiProva.StringaIclav + "</Stringa>", spaziata = "<Stringa> " + DichiarazioniDiProva.StringaIclav + " </Stringa>";
+                string percorso = Path.Combine(db.Cartella, "PACCHETTI", "CREATI", "P1.xml");
+                File.WriteAllText(percorso, PacchettiDiProva.Iclav(stringa, spaziata, "</Pacchetto>",
+                    PacchettiDiProva.DichiarazioneIclav.Replace(stringa, spaziata) + PacchettiDiProva.DichiarazioneIclav.Replace(DichiarazioniDiProva.StringaIclav, StringaIclav2) + "</Pacchetto>"));
+
+                Assert.Equal(new[] { "Pacchetto sbloccato con successo." }, Sblocca(percorso));
+                Assert.Equal(2, db.Leggi("SELECT 1 FROM DICHIARAZIONE WHERE PACCHETTO IS NULL").Rows.Count);
+            }
+        }
+
+        /// <summary>Un altro file scelto con "..." e non ancora aperto non si sblocca con le chiavi del pacchetto letto prima.</summary>
+        [Fact]
+        public void SbloccaPacchetto_AltroFileScelto_SbloccoDisattivatoFinoAllApertura()
+        {
+            using (var db = new BaseDatiDiProva())
+            {
+                string creati = Path.Combine(db.Cartella, "PACCHETTI", "CREATI"), p1 = Path.Combine(creati, "P1.xml"), p2 = Path.Combine(creati, "P2.xml");
+                File.WriteAllText(p1, PacchettiDiProva.Iclav());
+                File.WriteAllText(p2, PacchettiDiProva.Iclav());
+                Program.Global_DefaultPACCHETTI = Path.GetDirectoryName(creati);
+                using (var f = Apri(new frmSbloccaPacchetti()))
+                using (var t = new Timer { Interval = 100 })
+                {
+                    Campo<TextBox>(f, "txtPathPacchetto").Text = p1;
+                    Chiama(f, "btnApriPacchetto_Click", null, EventArgs.Empty);
+                    Assert.True(Campo<Button>(f, "btnSbloccaPacchetto").Enabled);
+                    // La finestra di scelta del file (quella di Mono): il nome di P2, poi "Apri".
+                    t.Tick += (s, e) =>
+                    {
+                        Form scelta = Application.OpenForms.Cast<Form>().FirstOrDefault(m => m.GetType().Name == "DialogForm");
+                        if (scelta == null) return;
+                        t.Stop();
+                        object dialogo = scelta.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scelta);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = p2;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
+                    };
+                    t.Start();
+                    Chiama(f, "btnApri_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(p2, Campo<TextBox>(f, "txtPathPacchetto").Text);
+                    Assert.False(Campo<Button>(f, "btnSbloccaPacchetto").Enabled);
+                }
+            }
+        }
+
+        /// <summary>Una chiave che non si legge (tag su due righe) interrompe la lettura: l'errore si mostra e le chiavi lette prima non si sbloccano.</summary>
+        [Fact]
+        public void SbloccaPacchetto_ChiaveIlleggibile_SegnalataENienteSbloccato()
+        {
+            using (var db = new BaseDatiDiProva())
+            {
+                db.Esegui(Riga(CF, 2, 0, 0, "T", 1) + Riga("RSSMRA60A01H501Q", 2, 0, 0, "Z", 1) + "UPDATE DICHIARAZIONE SET PACCHETTO = 'P1';");
+                string percorso = Path.Combine(db.Cartella, "PACCHETTI", "CREATI", "P1.xml");
+                File.WriteAllText(percorso, PacchettiDiProva.Iclav("</Pacchetto>",
+                    PacchettiDiProva.DichiarazioneIclav.Replace("<Stringa>" + DichiarazioniDiProva.StringaIclav, "<Stringa>\n" + StringaIclav2) + "</Pacchetto>"));
+
+                Assert.StartsWith("Si è verificato il seguente errore", Sblocca(percorso)[0]);
+                Assert.Equal(0, db.Leggi("SELECT 1 FROM DICHIARAZIONE WHERE PACCHETTO IS NULL").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void SbloccaPacchetto_ErroreDellaBaseDati_SegnalatoENienteSbloccato()
+        {
+            using (var db = new BaseDatiDiProva())
+            {
+                db.Esegui(Riga(CF, 2, 0, 0, "T", 1) + "UPDATE DICHIARAZIONE SET PACCHETTO = 'P1'; ALTER TABLE DICHIARAZIONE RENAME COLUMN DATAPACCHETTO TO DATAINVIO;");
+                string percorso = Path.Combine(db.Cartella, "PACCHETTI", "CREATI", "P1.xml");
+                File.WriteAllText(percorso, PacchettiDiProva.Iclav());
+
+                Assert.StartsWith("Si è verificato il seguente errore", Assert.Single(Sblocca(percorso)));
+                Assert.Equal(1, db.Leggi("SELECT 1 FROM DICHIARAZIONE WHERE PACCHETTO = 'P1'").Rows.Count);
+            }
+        }
+
+        /// <summary>Testa e coda del pacchetto: si aggiungono e si tolgono intere; un file senza di esse o un errore di scrittura non passano in silenzio.</summary>
+        [Fact]
+        public void TestaECoda_AggiunteETolte_ErroriSegnalati()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "testacoda_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            try
+            {
+                string testo = Path.Combine(cartella, "testo.xml"), conTestaECoda = Path.Combine(cartella, "testo.inps"), riletto = Path.Combine(cartella, "riletto.xml");
+                File.WriteAllText(testo, "<Cognome>NICOLÒ</Cognome>");
+                BusinesLogicLayer.headerAndTail.AddHeadTail(testo, conTestaECoda, "<###>", "<#+#>");
+                Assert.Equal("<###><Cognome>NICOLÒ</Cognome><#+#>", File.ReadAllText(conTestaECoda));
+                BusinesLogicLayer.headerAndTail.RemoveHeadTail(conTestaECoda, riletto, "<###>", "<#+#>");
+                Assert.Equal("<Cognome>NICOLÒ</Cognome>", File.ReadAllText(riletto));
+
+                Assert.Throws<InvalidDataException>(() => BusinesLogicLayer.headerAndTail.RemoveHeaderTailFileStream(testo, Path.Combine(cartella, "senza.cmp"), "<###>", "<#+#>"));
+                Assert.False(File.Exists(Path.Combine(cartella, "senza.cmp")));
+                Assert.Throws<DirectoryNotFoundException>(() => BusinesLogicLayer.headerAndTail.AddHeaderTailFileStream(testo, Path.Combine(cartella, "manca", "p.M3C"), "<###>", "<#+#>"));
+            }
+            finally
+            {
+                Directory.Delete(cartella, true);
+            }
+        }
+
         // ---- Controllo pacchetti ----
 
         [Fact]
@@ -241,8 +348,9 @@ namespace Dichiarazioni2014.Tests
             using (var f = Apri(new frmSbloccaPacchetti()))
             {
                 Campo<TextBox>(f, "txtPathPacchetto").Text = m3c;
-                Chiama(f, "btnApriPacchetto_Click", null, EventArgs.Empty);
-                return Messaggi(() => Chiama(f, "btnSbloccaPacchetto_Click", null, EventArgs.Empty));
+                List<string> testi = Messaggi(() => Chiama(f, "btnApriPacchetto_Click", null, EventArgs.Empty));
+                testi.AddRange(Messaggi(() => Chiama(f, "btnSbloccaPacchetto_Click", null, EventArgs.Empty)));
+                return testi;
             }
         }
 

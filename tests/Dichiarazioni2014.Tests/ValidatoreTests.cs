@@ -66,6 +66,7 @@ namespace Dichiarazioni2014.Tests
         [InlineData("<DataNascita>19500101</DataNascita>", "<DataNascita>19500102</DataNascita>", "A37")]
         [InlineData("<Email>caf@example.it</Email>", "", "M90")]                                                          // contatti del fornitore
         [InlineData("<AttLavorativa><FlagAttLav>0</FlagAttLav></AttLavorativa>", "<AttLavorativa><FlagAttLav>0</FlagAttLav><Periodi_ICLAV><DataInizio_ICLAV>20130101</DataInizio_ICLAV><DataFine_ICLAV>20130131</DataFine_ICLAV></Periodi_ICLAV><Periodi_ICLAV><DataInizio_ICLAV>20130201</DataInizio_ICLAV><DataFine_ICLAV>20130228</DataFine_ICLAV></Periodi_ICLAV></AttLavorativa>", "M31")]
+        [InlineData("<FlagAttLav>0</FlagAttLav>", "<FlagAttLav>0</FlagAttLav><Periodi_ICLAV><DataInizio_ICLAV>20130101</DataInizio_ICLAV><DataFine_ICLAV/></Periodi_ICLAV>", "X31")] // data vuota: il codice dell'ultima fine elemento
         public void ValidaSingoloFile_ErroreBloccante_RiportatoColSuoCodice(string vecchio, string nuovo, string codice)
         {
             string f = Scrivi(PacchettiDiProva.Iclav(vecchio, nuovo));
@@ -76,6 +77,26 @@ namespace Dichiarazioni2014.Tests
             Assert.DoesNotContain("non validabile", Esito());
             Assert.True(File.Exists(Percorso("ElabConErrori", "pacchetto.xml")));
             Assert.False(File.Exists(Percorso("Trasm", "pacchetto.M3C")));
+        }
+
+        [Fact]
+        public void ValidaSingoloFile_PacchettoNonScrivibile_NonRisultaValidoEIlFileResta()
+        {
+            string f = Scrivi(PacchettiDiProva.Iclav());
+            Directory.CreateDirectory(Percorso("Trasm", "pacchetto.M3C"));
+
+            Assert.Equal("ErroriBloccanti", new ValidatoreDichiarazioni(cartella).ValidaSingoloFile(f));
+            Assert.True(File.Exists(f));
+            Assert.DoesNotContain("Esito Corretto", Esito());
+        }
+
+        [Fact]
+        public void ValidaXMLStream_DataVuotaPoiPacchettoValido_OgniChiamataDaCapo()
+        {
+            ValidatoreDichiarazioni validatore = new ValidatoreDichiarazioni();
+
+            Assert.False(validatore.ValidaXMLStream(PacchettiDiProva.Iclav("<FlagAttLav>0</FlagAttLav>", "<FlagAttLav>0</FlagAttLav><Periodi_ICLAV><DataInizio_ICLAV/><DataFine_ICLAV>20130131</DataFine_ICLAV></Periodi_ICLAV>")));
+            Assert.True(validatore.ValidaXMLStream(PacchettiDiProva.Iclav()));
         }
 
         [Fact]

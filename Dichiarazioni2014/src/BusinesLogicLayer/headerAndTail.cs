@@ -9,21 +9,19 @@ namespace Dichiarazioni2014.BusinesLogicLayer
     {
 
         /// <summary>
-        /// Copies the source file as ASCII to the destination; head and tail are never written
-        /// here.
+        /// Writes head, then the text of the source file, then tail to the destination.
         /// </summary>
         public static void AddHeadTail(string originPathFile, string destinationPathFile, string head, string tail)
         {
             System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
-            string strSw = string.Empty;
+            string strSw = head;
             try
             {
-                // Reading as ASCII turns every byte above 127 into '?', so non-ASCII characters do
-                // not survive the copy.
-                using (StreamReader sr = new StreamReader(originPathFile, asciiEncoding))
+                using (StreamReader sr = new StreamReader(originPathFile))
                 {
                     strSw += sr.ReadToEnd();
                 }
+                strSw += tail;
                 // Overwrites any existing destination file, since append is false.
                 using (StreamWriter sw = new StreamWriter(destinationPathFile, false))
                 {
@@ -52,14 +50,14 @@ namespace Dichiarazioni2014.BusinesLogicLayer
             string strSw = string.Empty;
             try
             {
-                using (StreamReader sr = new StreamReader(originPathFile, asciiEncoding))
+                using (StreamReader sr = new StreamReader(originPathFile))
                 {
                     strSw = sr.ReadToEnd();
                 }
                 strSw = strSw.Replace(head, string.Empty);
                 strSw = strSw.Replace(tail, string.Empty);
 
-                using (StreamWriter sw = new StreamWriter(destinationPathFile, false, asciiEncoding))
+                using (StreamWriter sw = new StreamWriter(destinationPathFile, false))
                 {
                     sw.Write(strSw);
                 }
@@ -120,11 +118,9 @@ namespace Dichiarazioni2014.BusinesLogicLayer
                 fileReq.Write(byteInput, 0, byteInput.Length);
                 fileReq.Close();
             }
-            catch (IOException e)
+            catch (IOException ex)
             {
-                // IO errors are swallowed here, so the caller gets no signal that the output was
-                // not written.
-                string output = e.Message;
+                throw ex;
             }
             finally
             {
@@ -170,8 +166,7 @@ namespace Dichiarazioni2014.BusinesLogicLayer
                     if (fileBinaryResp[i] != byteTail[j])
                         replaceHeaderTail = false;
                 }
-                // On a mismatch the output array is still written, filled with zeros, at the
-                // shorter length.
+                // On a mismatch an InvalidDataException is thrown and the output file is not written.
                 if (replaceHeaderTail)
                 {
                     for (int i = byteHead.Length, j = 0; i < fileBinaryResp.Length - byteTail.Length; i++, j++)
@@ -179,15 +174,19 @@ namespace Dichiarazioni2014.BusinesLogicLayer
                         byteOutput[j] = fileBinaryResp[i];
                     }
                 }
+                else
+                {
+                    throw new InvalidDataException("The input file does not start with the expected head or end with the expected tail.");
+                }
                 // output stream  
                 fileReq = new FileStream(filePathOut, FileMode.Create, FileAccess.Write);
                 // write byte array to file
                 fileReq.Write(byteOutput, 0, byteOutput.Length);
                 fileReq.Close();
             }
-            catch (IOException e)
+            catch (IOException ex)
             {
-                string output = e.Message;
+                throw ex;
             }
             finally
             {

@@ -527,7 +527,7 @@ namespace Dichiarazioni2014.DataAccessLayer
                 {
                     if (DE.Equals(null))
                         continue;
-                    if (DE.Value.Equals(null))
+                    if (DE.Value == null)
                         continue;
 
                     ucPeriodo periodo = (ucPeriodo)DE.Value;

@@ -509,7 +509,7 @@ namespace Dichiarazioni2014.Front_End
             elementoAnagrafica.Add(Elemento("TipoDichiarante", anagrafica.TipoDichiarante));
 
             if (anagrafica.FlagAssenzaDatiResidenzaDichiarante == 0)
-                elementoAnagrafica.Add(CreaRecapito("ResidenzaDichiarante", anagrafica.ResidenzaDichiarante, true));
+                elementoAnagrafica.Add(CreaRecapito("ResidenzaDichiarante", anagrafica.ResidenzaDichiarante));
 
             elementoAnagrafica.Add(
                 Elemento("Categoria", stringone.Categoria),
@@ -704,7 +704,7 @@ namespace Dichiarazioni2014.Front_End
                     Elemento("EnteRilascio", documento.EnteRilascio),
                     Elemento("DataRilascio", Data(documento.DataRilascio)),
                     Elemento("DataScadenza", Data(documento.DataScadenza))),
-                CreaRecapito("Residenza_RL", residenza, false));
+                CreaRecapito("Residenza_RL", residenza));
 
             if (decreto != null)
             {
@@ -787,7 +787,7 @@ namespace Dichiarazioni2014.Front_End
                 Elemento("SedeLegale", struttura.SedeLegale),
                 Elemento("CF_PIVA", struttura.CodiceFiscale),
                 CreaContatti(struttura.Contatti.Email, struttura.Contatti.Pec, struttura.Contatti.Telefono, struttura.Contatti.Cellulare, struttura.Contatti.Fax),
-                CreaRecapito("Sede", struttura.DatiSede, false),
+                CreaRecapito("Sede", struttura.DatiSede),
                 Elemento("TipoStruttura", struttura.TipoStruttura.ToString()));
         }
 
@@ -905,16 +905,15 @@ namespace Dichiarazioni2014.Front_End
         /// <summary>
         /// Recapito (residenza del dichiarante o del rappresentante legale, sede della struttura):
         /// in Italia (CodRecapito 1) il comune, all'estero la città e la sigla dello stato al posto
-        /// della provincia. Il luogo è scritto solo per la residenza del dichiarante.
+        /// della provincia.
         /// </summary>
-        private XElement CreaRecapito(string nomeElemento, ucDatiResidenza residenza, bool conLuogo)
+        private XElement CreaRecapito(string nomeElemento, ucDatiResidenza residenza)
         {
             bool italia = residenza.CodResidenzaDichiarante == 1;
             XElement elemento = new XElement(nomeElemento,
                 Elemento("CodRecapito", residenza.CodResidenzaDichiarante.ToString()),
                 Elemento("Indirizzo", italia ? residenza.Indirizzo : residenza.IndirizzoEstero));
-            if (conLuogo)
-                elemento.Add(italia ? Elemento("LuogoItalia", residenza.Comune) : Elemento("LuogoEstero", residenza.CittaEstero));
+            elemento.Add(italia ? Elemento("LuogoItalia", residenza.Comune) : Elemento("LuogoEstero", residenza.CittaEstero));
             elemento.Add(
                 Elemento("Provincia", italia ? residenza.Provincia : residenza.SiglaStato),
                 Elemento("CAP", italia ? residenza.CAP : residenza.CAPEstero));

@@ -751,11 +751,11 @@ namespace Dichiarazioni2014.Report
                     periodo += 1;
 
                     // DictionaryEntry is a struct, so comparing it to null is always false; a null
-                    // Value makes dict.Value.Equals throw rather than skip.
+                    // Value is skipped.
                     if (dict.Equals(null))
                         continue;
 
-                    if (dict.Value.Equals(null))
+                    if (dict.Value == null)
                         continue;
 
                     ucPeriodo per = (ucPeriodo)dict.Value;
