@@ -153,9 +153,9 @@ namespace ValidazioneDichiarazioneResponsabilita
                 flagPresenzaErroriBloccanti = true;
             }
 
-            // A missing Contatti block is reported with the same M90 text that VerificaContatti
-            // uses for incomplete contacts.
-            if (xmlDoc.Root.Element("Fornitore").Element("Contatti") == null)
+            // A missing Contatti block, or one without Contatto, is reported with the same M90
+            // text that VerificaContatti uses for incomplete contacts.
+            if (xmlDoc.Root.Element("Fornitore").Element("Contatti") == null || xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Contatto") == null)
             {
                 Utility.AggiungiErrore("Fornitore", "M90  | Dati dei Contatti del Fornitore mancanti od incompleti. E' obbligatorio indicare almeno un indirizzo email tra Email e Pec, ed almeno un contatto telefonico tra Cellulare, Fax e Telefono.", '\xA3', 0);
                 statoValidazione = Utility.StatoValidazione.ErroriBloccanti;

@@ -65,6 +65,7 @@ namespace Dichiarazioni2014.Tests
         [InlineData("<Nome>MARIO</Nome>", "<Nome>LUCA</Nome>", "A36")]
         [InlineData("<DataNascita>19500101</DataNascita>", "<DataNascita>19500102</DataNascita>", "A37")]
         [InlineData("<Email>caf@example.it</Email>", "", "M90")]                                                          // contatti del fornitore
+        [InlineData("<Contatto><Email>caf@example.it</Email><Telefono>0612345678</Telefono></Contatto>", "<Fax>0612345679</Fax>", "M90")] // solo il fax
         [InlineData("<AttLavorativa><FlagAttLav>0</FlagAttLav></AttLavorativa>", "<AttLavorativa><FlagAttLav>0</FlagAttLav><Periodi_ICLAV><DataInizio_ICLAV>20130101</DataInizio_ICLAV><DataFine_ICLAV>20130131</DataFine_ICLAV></Periodi_ICLAV><Periodi_ICLAV><DataInizio_ICLAV>20130201</DataInizio_ICLAV><DataFine_ICLAV>20130228</DataFine_ICLAV></Periodi_ICLAV></AttLavorativa>", "M31")]
         [InlineData("<FlagAttLav>0</FlagAttLav>", "<FlagAttLav>0</FlagAttLav><Periodi_ICLAV><DataInizio_ICLAV>20130101</DataInizio_ICLAV><DataFine_ICLAV/></Periodi_ICLAV>", "X31")] // data vuota: il codice dell'ultima fine elemento
         public void ValidaSingoloFile_ErroreBloccante_RiportatoColSuoCodice(string vecchio, string nuovo, string codice)
