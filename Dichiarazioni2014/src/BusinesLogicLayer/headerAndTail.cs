@@ -13,7 +13,6 @@ namespace Dichiarazioni2014.BusinesLogicLayer
         /// </summary>
         public static void AddHeadTail(string originPathFile, string destinationPathFile, string head, string tail)
         {
-            System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
             string strSw = head;
             try
             {
@@ -46,7 +45,6 @@ namespace Dichiarazioni2014.BusinesLogicLayer
         /// </summary>
         public static void RemoveHeadTail(string originPathFile, string destinationPathFile, string head, string tail)
         {
-            System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
             string strSw = string.Empty;
             try
             {
